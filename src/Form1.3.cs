@@ -1,6 +1,5 @@
 using EasyModbus;
 using Newtonsoft.Json;
-using NetWorkHelper;
 using Sunny.UI;
 using System;
 using System.Diagnostics;

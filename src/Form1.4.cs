@@ -226,7 +226,7 @@ namespace SLC1_N
 
         /// <summary>
         /// Toggles the MES state and writes it to config.json under "MESswitch". Going online needs
-        /// BRIREREN_Init to return true; otherwise the state stays offline. timer1_Tick compares
+        /// HQMES_Init to return true; otherwise the state stays offline. timer1_Tick compares
         /// the label text with "MES离线", so both strings must stay in step.
         /// </summary>
         private void MES_Switch()
@@ -241,7 +241,7 @@ namespace SLC1_N
             }
             else
             {
-                if (BRIREREN_Init())
+                if (HQMES_Init())
                 {
                     m_MESswitch = true;
                     lb_MESswitch.Text = "MES在线";
@@ -462,7 +462,7 @@ namespace SLC1_N
         private void button3_Click(object sender, EventArgs e)
         {
             tb_CH2Code.Text = "";
-            ch1_oldcode = "";
+            ch2_oldcode = "";
             lb_CH2MES_INstatus.Text = "##";
         }
 
@@ -527,6 +527,7 @@ namespace SLC1_N
         {
             try
             {
+                Slot_PLCStatus(0, HCPLC_client?.Connected == true);
                 // 处理通道1的逻辑
                 if (LL28CH1client != null && LL28CH1client.isRunning)
                 {
@@ -859,7 +860,7 @@ namespace SLC1_N
             }
             catch (Exception ex)
             {
-                mxlLog.Instance.Error("串口扫码枪1接收函数 异常 ,行号" + ex.StackTrace + " ", ex);
+                mxlLog.Instance.Error("串口扫码枪4接收函数 异常 ,行号" + ex.StackTrace + " ", ex);
             }
         }
         #endregion

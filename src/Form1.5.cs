@@ -458,7 +458,7 @@ namespace SLC1_N
             }
         }
         // MES 入站记录
-        public static (bool, string) ruzhan(string SN, string ActionName, string toolName)
+        public static (bool pass, string msg) ruzhan(string SN, string ActionName, string toolName)
         {
             var time = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             int i = 102400;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using EasyModbus;
 using Sunny.UI;
-using NetWorkHelper;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;

@@ -86,6 +86,7 @@ namespace SLC1_N
                     JsonConfig jsonConfig = new JsonConfig("config.json");
                     jsonConfig.SetValue("PLC_PortName", cb_PLCPortName.Text);
                     jsonConfig.SetValue("PLC_BaudRate", cb_PLCBaudRate.Text);
+                    jsonConfig.SetValue("PLC_Mode", "Serial");
 
                 }
             }
