@@ -1,5 +1,6 @@
 // Stand-in for a network barcode scanner (TCP server): every "start" a client sends is answered with
-// the next code of the list (cycling) followed by "\r\n".
+// the next code of the list followed by "\r\n", one code a part; once all are sent, "start" gets no
+// answer, as a scanner with no part in front of it.
 using System;
 using System.Text;
 
@@ -24,7 +25,11 @@ namespace Devices
                     {
                         pending = pending.Substring(at + 5);
                         string code;
-                        lock (nextLock) { code = codes[next]; next = (next + 1) % codes.Length; }
+                        lock (nextLock)
+                        {
+                            if (next >= codes.Length) continue;
+                            code = codes[next++];
+                        }
                         byte[] answer = Encoding.ASCII.GetBytes(code + "\r\n");
                         stream.Write(answer, 0, answer.Length);
                         Console.WriteLine($"scanner {ip}:{port}: sent {code}");
