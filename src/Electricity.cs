@@ -68,8 +68,6 @@ namespace SLC1_N
         /// </summary>
         public void Save(int ch, string PorN, yiqiParam p)
         {
-            // GetYiqiParam would hand CH1's P set to any other channel number.
-            if (ch < 1 || ch > 4) throw new ArgumentOutOfRangeException("ch", "通道号应为1到4");
             string PN = PorN == "P" ? "P" : "N";
             string key = ch + PN;
             int opNumber = 1;
