@@ -107,8 +107,8 @@ namespace SLC1_N.Common
                         Emit(code);
                     }
                 }
-                // 无结束符的扫码枪：一次收到的数据已够条码长度即交出
-                if (codeLength > 0 && code.ToString().Trim('\r', '\n').Length >= codeLength && !stream.DataAvailable)
+                // 无结束符的扫码枪：一次收到的数据已够条码长度即交出（带回车的等换行）
+                if (codeLength > 0 && code.Length >= codeLength && code.ToString().IndexOf('\r') < 0 && !stream.DataAvailable)
                 {
                     Emit(code);
                 }
