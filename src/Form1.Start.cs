@@ -195,13 +195,20 @@ namespace SLC1_N
             timer_SaomaStart.Start();
         }
 
+        /// <summary>条码长度修改后保存，下次启动恢复。</summary>
+        private void tb_codeLeng_Validated(object sender, EventArgs e)
+        {
+            TextBox box = (TextBox)sender;
+            new JsonConfig("config.json").SetValue(box.Name.Substring(3), box.Text.Trim());
+        }
+
         private static void StartTester(ModbusTCP_28 client, string ip)
         {
-            Task.Run(() =>
+            new Thread(() =>
             {
                 client.Connect(ip);
                 client.Start();
-            });
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -215,7 +222,7 @@ namespace SLC1_N
             int port = json.GetValue<int>("PLC_Port", 502);
             string portName = json.GetValue<string>("PLC_PortName", "");
             int baudRate = json.GetValue<int>("PLC_BaudRate", 9600);
-            Task.Run(() =>
+            new Thread(() =>
             {
                 lock (plcLock)
                 {
@@ -239,7 +246,7 @@ namespace SLC1_N
                         mxlLog.Instance.Warning("PLC连接失败", ex);
                     }
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace SLC1_N
         /// <summary>
         /// 判断是否为 IPv4 地址（四段 0~255 的十进制数，如 192.168.1.10）。
         /// </summary>
-        private static bool IsIPv4(string ip)
+        internal static bool IsIPv4(string ip)
         {
             if (string.IsNullOrEmpty(ip)) return false;
             string[] parts = ip.Split('.');

@@ -75,7 +75,7 @@ namespace SLC1_N
         /// </summary>
         public bool SaveTcp(string ip1, int port1, string ip2, int port2)
         {
-            if (!IsIPv4(ip1) || !IsIPv4(ip2) || port1 < 1 || port1 > 65535 || port2 < 1 || port2 > 65535)
+            if (!Form_NetworkSet.IsIPv4(ip1?.Trim()) || !Form_NetworkSet.IsIPv4(ip2?.Trim()) || port1 < 1 || port1 > 65535 || port2 < 1 || port2 > 65535)
             {
                 return false;
             }
@@ -118,24 +118,6 @@ namespace SLC1_N
             }
             SaveSerial(names, bauds);
             mxlLog.Instance.Info("扫码器设置已保存");
-        }
-
-        /// <summary>Four dot-separated decimal numbers 0..255, e.g. "192.168.1.10".</summary>
-        private static bool IsIPv4(string ip)
-        {
-            if (string.IsNullOrWhiteSpace(ip)) return false;
-            string[] parts = ip.Trim().Split('.');
-            if (parts.Length != 4) return false;
-            foreach (string part in parts)
-            {
-                if (part.Length == 0 || part.Length > 3) return false;
-                foreach (char c in part)
-                {
-                    if (c < '0' || c > '9') return false;
-                }
-                if (int.Parse(part) > 255) return false;
-            }
-            return true;
         }
     }
 }

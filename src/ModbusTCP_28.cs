@@ -18,6 +18,7 @@ namespace SLC1_N
         public volatile bool isRunning;
 
         private readonly object ioLock = new object();
+        private readonly object runLock = new object();
         private ModbusClient client;
         private Thread pollThread;
         private volatile bool polling;
@@ -46,17 +47,25 @@ namespace SLC1_N
 
         public void Start()
         {
-            if (polling) return;
-            polling = true;
-            pollThread = new Thread(Poll) { IsBackground = true, Name = "LL28 " + ipAddress };
-            pollThread.Start();
+            lock (runLock)
+            {
+                if (polling) return;
+                polling = true;
+                pollThread = new Thread(Poll) { IsBackground = true, Name = "LL28 " + ipAddress };
+                pollThread.Start();
+            }
         }
 
         public void Stop()
         {
-            polling = false;
-            pollThread?.Join(2000);
-            pollThread = null;
+            Thread thread;
+            lock (runLock)
+            {
+                polling = false;
+                thread = pollThread;
+                pollThread = null;
+            }
+            thread?.Join(2000);
             isRunning = false;
         }
 

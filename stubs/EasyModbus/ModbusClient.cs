@@ -58,14 +58,27 @@ namespace EasyModbus
                 serialport.Open();
                 return;
             }
-            var client = new TcpClient();
-            var result = client.BeginConnect(IPAddress, Port, null, null);
-            if (!result.AsyncWaitHandle.WaitOne(ConnectionTimeout))
+            // Non-blocking connect polled with the timeout: no thread-pool thread is needed.
+            var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { Blocking = false };
+            try
             {
-                client.Close();
-                throw new IOException("connection timed out: " + IPAddress + ":" + Port);
+                socket.Connect(System.Net.IPAddress.Parse(IPAddress), Port);
             }
-            client.EndConnect(result);
+            catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress)
+            {
+            }
+            catch
+            {
+                socket.Close();
+                throw;
+            }
+            if (!socket.Poll(ConnectionTimeout * 1000, SelectMode.SelectWrite) || socket.Poll(0, SelectMode.SelectError))
+            {
+                socket.Close();
+                throw new IOException("connection failed: " + IPAddress + ":" + Port);
+            }
+            socket.Blocking = true;
+            var client = new TcpClient { Client = socket };
             client.NoDelay = true;
             client.ReceiveTimeout = ConnectionTimeout;
             client.SendTimeout = ConnectionTimeout;
