@@ -57,9 +57,9 @@ device ll28-ch3 ll28 "$CH3" "${LEAK3:-1.5}"
 device ll28-ch4 ll28 "$CH4" "${LEAK4:-1.5}"
 device plc plc "$PLC_IP" "$PLC_PORT"
 # shellcheck disable=SC2086  # codes are space separated on purpose
-device scanner1 scanner "$SC1_IP" "$SC1_PORT" ${CODES1:-A000000001 A000000002 A000000003}
+device scanner1 scanner "$SC1_IP" "$SC1_PORT" ${CODES1:-A000000001}
 # shellcheck disable=SC2086
-device scanner2 scanner "$SC2_IP" "$SC2_PORT" ${CODES2:-B000000001 B000000002 B000000003}
+device scanner2 scanner "$SC2_IP" "$SC2_PORT" ${CODES2:-B000000001}
 sleep 1
 for pid in "${PIDS[@]}"; do
     if ! kill -0 "$pid" 2>/dev/null; then
