@@ -43,6 +43,7 @@ namespace SLC1_N
                     CH3testCount = 0;
                     CH3TestRecord.Reset();
                     bool_CH3start_time = false;
+                    prepareOutTime_Dictionary.Remove(3);
 
                     CH3NowMode = "正压";
                     // Parameters are written first, then the direction coil 1010 (false means
@@ -279,6 +280,23 @@ namespace SLC1_N
                             LL28CH3client.writeRegisters(1006, GetYiqiParam(3, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
                             IsContinue = true;
+
+                            // 记录NG的一步（preMode 为刚结束的一步）
+                            if (preMode == "正压")
+                            {
+                                CH3TestRecord.IsPTested = true;
+                                CH3TestRecord.yiqiP_Param = GetYiqiParam(3, "P").Copy();
+                                CH3TestRecord.PTestPressure = testpressure1;
+                                CH3TestRecord.PLeak = testleak1;
+                            }
+                            else
+                            {
+                                CH3TestRecord.IsNTested = true;
+                                CH3TestRecord.yiqiN_Param = GetYiqiParam(3, "N").Copy();
+                                CH3TestRecord.NTestPressure = testpressure1;
+                                CH3TestRecord.NLeak = testleak1;
+                            }
+                            CH3TestRecord.Result = result1;
                         }
                         else if (CH3NowMode == "负压")
                         {
@@ -417,6 +435,7 @@ namespace SLC1_N
                     CH4testCount = 0;
                     CH4TestRecord.Reset();
                     bool_CH4start_time = false;
+                    prepareOutTime_Dictionary.Remove(4);
 
                     CH4NowMode = "正压";
                     LL28CH4client.writeRegisters(1006, GetYiqiParam(4, "P").GetArray());
@@ -621,6 +640,23 @@ namespace SLC1_N
                             LL28CH4client.writeRegisters(1006, GetYiqiParam(4, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
                             IsContinue = true;
+
+                            // 记录NG的一步（preMode 为刚结束的一步）
+                            if (preMode == "正压")
+                            {
+                                CH4TestRecord.IsPTested = true;
+                                CH4TestRecord.yiqiP_Param = GetYiqiParam(4, "P").Copy();
+                                CH4TestRecord.PTestPressure = testpressure1;
+                                CH4TestRecord.PLeak = testleak1;
+                            }
+                            else
+                            {
+                                CH4TestRecord.IsNTested = true;
+                                CH4TestRecord.yiqiN_Param = GetYiqiParam(4, "N").Copy();
+                                CH4TestRecord.NTestPressure = testpressure1;
+                                CH4TestRecord.NLeak = testleak1;
+                            }
+                            CH4TestRecord.Result = result1;
                         }
                         else if (CH4NowMode == "负压")
                         {

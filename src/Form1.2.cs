@@ -42,6 +42,7 @@ namespace SLC1_N
                     CH1testCount = 0;
                     CH1TestRecord.Reset();
                     bool_CH1start_time = false;
+                    prepareOutTime_Dictionary.Remove(1);
                     CH1NowMode = "正压";
                     // The reset always reloads the positive-pressure parameters, so a reset in the
                     // middle of a negative test starts the part over from the positive step.
@@ -278,6 +279,23 @@ namespace SLC1_N
                             Thread.Sleep(300);
 
                             tf = true;
+
+                            // 记录NG的一步（Str_mode 为刚结束的一步）
+                            if (Str_mode == "正压")
+                            {
+                                CH1TestRecord.IsPTested = true;
+                                CH1TestRecord.yiqiP_Param = GetYiqiParam(1, "P").Copy();
+                                CH1TestRecord.PTestPressure = CH1_P;
+                                CH1TestRecord.PLeak = CH1_L;
+                            }
+                            else
+                            {
+                                CH1TestRecord.IsNTested = true;
+                                CH1TestRecord.yiqiN_Param = GetYiqiParam(1, "N").Copy();
+                                CH1TestRecord.NTestPressure = CH1_P;
+                                CH1TestRecord.NLeak = CH1_L;
+                            }
+                            CH1TestRecord.Result = isOK;
                         }
                         else if (CH1NowMode == "负压")
                         {
@@ -422,6 +440,7 @@ namespace SLC1_N
                     CH2testCount = 0;
                     CH2TestRecord.Reset();
                     bool_CH2start_time = false;
+                    prepareOutTime_Dictionary.Remove(2);
                     CH2NowMode = "正压";
                     LL28CH2client.writeRegisters(1006, GetYiqiParam(2, "P").GetArray());
                     Slot_PLC_WriteCoil(1009, false);
@@ -617,6 +636,23 @@ namespace SLC1_N
                             Thread.Sleep(300);
 
                             tf = true;
+
+                            // 记录NG的一步（Str_mode 为刚结束的一步）
+                            if (Str_mode == "正压")
+                            {
+                                CH2TestRecord.IsPTested = true;
+                                CH2TestRecord.yiqiP_Param = GetYiqiParam(2, "P").Copy();
+                                CH2TestRecord.PTestPressure = CH2_P;
+                                CH2TestRecord.PLeak = CH2_L;
+                            }
+                            else
+                            {
+                                CH2TestRecord.IsNTested = true;
+                                CH2TestRecord.yiqiN_Param = GetYiqiParam(2, "N").Copy();
+                                CH2TestRecord.NTestPressure = CH2_P;
+                                CH2TestRecord.NLeak = CH2_L;
+                            }
+                            CH2TestRecord.Result = isOK;
                         }
                         else if (CH2NowMode == "负压")
                         {

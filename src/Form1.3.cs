@@ -558,13 +558,14 @@ namespace SLC1_N
             }
             catch (System.Exception ex)
             {
+                mxlLog.Instance.Error("AddCSVLiXianNg写入错误 ,行号" + ex.StackTrace + " ", ex);
             }
         }
         //并按照每天生成CSV写入数据
         private void AddCSV(int CH, bool IsSpot)
         {
             // Online counterpart of AddCSVLiXianNg, using the 在线OK and 在线NG folders. Any exception
-            // is dropped without a log entry or message.
+            // is logged and dropped.
             try
             {
                 string filePathFolder;
@@ -658,6 +659,7 @@ namespace SLC1_N
             }
             catch (System.Exception ex)
             {
+                mxlLog.Instance.Error("AddCSV写入错误 ,行号" + ex.StackTrace + " ", ex);
             }
         }
 
@@ -854,7 +856,8 @@ namespace SLC1_N
                 // 设置默认关闭，防止程序再次弹出对话框
                 e.Cancel = false;
 
-                // 终止程序
+                // 终止程序；Application.Exit 会再次引发 FormClosing，先取消订阅以免再次询问
+                this.FormClosing -= Form1_FormClosing;
                 Application.Exit();
             }
             else

@@ -894,9 +894,10 @@ namespace SLC1_N
                             // The MES check-in runs off the UI thread. The labels are updated
                             // through SetLabelText and SetUITextBox, and each write to PLC
                             // register 10 is made under plcLock.
+                            string sn = tb_CH1Code.Text; // 在界面线程读取条码，后台任务只用这份
                             Task.Run(() =>
                             {
-                                var checkResult1 = ruzhan(tb_CH1Code.Text, m_ActionName, m_Tools);
+                                var checkResult1 = ruzhan(sn, m_ActionName, m_Tools);
                                 if (checkResult1.pass)
                                 {
                                     SetLabelText(this.lb_CH1MES_INstatus, "PASS", Color.Green);
@@ -1004,9 +1005,10 @@ namespace SLC1_N
                     Console.WriteLine("CH2Code_TextChanged()");
                     if (m_MESswitch)
                         {//线程插入流程
+                            string sn = tb_CH2Code.Text; // 在界面线程读取条码，后台任务只用这份
                             Task.Run(() =>
                             {
-                                var checkResult1 = ruzhan(tb_CH2Code.Text, m_ActionName, m_Tools);
+                                var checkResult1 = ruzhan(sn, m_ActionName, m_Tools);
                                 if (checkResult1.pass)
                                 {
                                     SetLabelText(this.lb_CH2MES_INstatus, "PASS", Color.Green);

@@ -46,10 +46,11 @@ namespace SLC1_N
                         // The MES entry call runs off the UI thread so a slow response does not
                         // hold up scanning. The PLC permission below is written only after MES
                         // answers.
+                        string sn = tb_CH3Code.Text; // 在界面线程读取条码，后台任务只用这份
                         Task.Run(() =>
                         {
                             //-------------------------- A线LL28MES入站判断 -----------------------
-                            var r = ruzhan(tb_CH3Code.Text, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
+                            var r = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
                             if (r.Item1)
                             {
                                 //此处为入站验证Pass
@@ -171,10 +172,11 @@ namespace SLC1_N
 
                     if (m_MESswitch)
                     {
+                        string sn = tb_CH4Code.Text; // 在界面线程读取条码，后台任务只用这份
                         Task.Run(() =>
                         {
                             //-------------------------- B线LL28MES入站判断 -----------------------
-                            var r = ruzhan(tb_CH4Code.Text, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
+                            var r = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
                             if (r.Item1)
                             {
                                 //此处为入站验证Pass
@@ -482,8 +484,9 @@ namespace SLC1_N
                     JObject josnObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
                     checkFolwID = josnObj1.GetValue("DATA") == null ? "" : josnObj1.GetValue("DATA").ToString();
 
-                    // DATA carries a JSON object as a string, so it is parsed a second time.
-                    JObject josnObj = (JObject)JsonConvert.DeserializeObject(checkFolwID);
+                    // DATA carries a JSON object as a string, so it is parsed a second time; a reply
+                    // without DATA gives an empty CSN and flow ID.
+                    JObject josnObj = (JObject)JsonConvert.DeserializeObject(checkFolwID) ?? new JObject();
                     eCSN = josnObj.GetValue("CSN") == null ? "" : josnObj.GetValue("CSN").ToString();
 
                     // This is a shared field: each entry call, from any channel, overwrites the

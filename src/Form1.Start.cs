@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -40,8 +41,8 @@ namespace SLC1_N
         #endregion
 
         #region 测试流程
-        /// <summary>准备阶段超时时刻，按通道号保存。</summary>
-        private readonly Dictionary<int, DateTime> prepareOutTime_Dictionary = new Dictionary<int, DateTime>();
+        /// <summary>准备阶段超时时刻，按通道号保存；四个通道的状态机线程同时读写。</summary>
+        private readonly IDictionary<int, DateTime> prepareOutTime_Dictionary = new ConcurrentDictionary<int, DateTime>();
 
         private int CH1testCount;
         private int CH2testCount;

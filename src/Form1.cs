@@ -116,8 +116,8 @@ namespace SLC1_N
         #endregion
         private void SerialPort_Saoma_Init()
         {
-            // One try covers all four ports: if one Open throws, the ports after it are never
-            // configured or opened.
+            // Each Open has its own try, so a port that is absent or busy shows its failure
+            // message and the ports after it are still opened.
             try
             {
                 // The flag is set before any port opens and stays true even if opening fails, so
@@ -132,8 +132,7 @@ namespace SLC1_N
              
                 int SerialPort_CH2BaudRate = json.GetValue<int>("SerialPort_CH2BaudRate", 9600);
                 // CH2 to CH4 default to the same port name, so config.json must give each channel
-                // its own port. Otherwise the next Open of an already open port throws and the
-                // rest are skipped.
+                // its own port. Otherwise the next Open of an already open port fails.
                 string SerialPort_CH2PortName = json.GetValue<string>("SerialPort_CH2PortName", "COM11");
 
                 int SerialPort_CH3BaudRate = json.GetValue<int>("SerialPort_CH3BaudRate", 9600);
@@ -149,7 +148,14 @@ namespace SLC1_N
                 SerialPort_CH1Saoma.DataBits = 8;
                 SerialPort_CH1Saoma.StopBits = StopBits.One;
                 SerialPort_CH1Saoma.Parity = Parity.None;
-                SerialPort_CH1Saoma.Open();
+                try
+                {
+                    SerialPort_CH1Saoma.Open();
+                }
+                catch (Exception ex)
+                {
+                    mxlLog.Instance.Error("CH1串口扫码枪打开 异常 ,行号" + ex.StackTrace + " ", ex);
+                }
                 if (SerialPort_CH1Saoma.IsOpen)
                 {
                     Console.WriteLine("SerialPort_CH1Saoma: T");
@@ -166,7 +172,14 @@ namespace SLC1_N
                 SerialPort_CH2Saoma.DataBits = 8;
                 SerialPort_CH2Saoma.StopBits = StopBits.One;
                 SerialPort_CH2Saoma.Parity = Parity.None;
-                SerialPort_CH2Saoma.Open();
+                try
+                {
+                    SerialPort_CH2Saoma.Open();
+                }
+                catch (Exception ex)
+                {
+                    mxlLog.Instance.Error("CH2串口扫码枪打开 异常 ,行号" + ex.StackTrace + " ", ex);
+                }
                 if (SerialPort_CH2Saoma.IsOpen)
                 {
                     Console.WriteLine("SerialPort_CH2Saoma: T");
@@ -182,7 +195,14 @@ namespace SLC1_N
                 SerialPort_CH3Saoma.DataBits = 8;
                 SerialPort_CH3Saoma.StopBits = StopBits.One;
                 SerialPort_CH3Saoma.Parity = Parity.None;
-                SerialPort_CH3Saoma.Open();
+                try
+                {
+                    SerialPort_CH3Saoma.Open();
+                }
+                catch (Exception ex)
+                {
+                    mxlLog.Instance.Error("CH3串口扫码枪打开 异常 ,行号" + ex.StackTrace + " ", ex);
+                }
                 if (SerialPort_CH3Saoma.IsOpen)
                 {
                     Console.WriteLine("SerialPort_CH3Saoma: T");
@@ -199,7 +219,14 @@ namespace SLC1_N
                 SerialPort_CH4Saoma.DataBits = 8;
                 SerialPort_CH4Saoma.StopBits = StopBits.One;
                 SerialPort_CH4Saoma.Parity = Parity.None;
-                SerialPort_CH4Saoma.Open();
+                try
+                {
+                    SerialPort_CH4Saoma.Open();
+                }
+                catch (Exception ex)
+                {
+                    mxlLog.Instance.Error("CH4串口扫码枪打开 异常 ,行号" + ex.StackTrace + " ", ex);
+                }
                 if (SerialPort_CH4Saoma.IsOpen)
                 {
                     Console.WriteLine("SerialPort_CH4Saoma: T");
@@ -403,7 +430,7 @@ namespace SLC1_N
 
         /// <summary>
         /// Only channels 1 and 2 are handled; other values do nothing. A null code throws inside
-        /// the try and is swallowed like every other error here.
+        /// the try and is logged like every other error here.
         /// </summary>
         private void TCPCode_DataReceived(int CH, string code)
         {
@@ -505,9 +532,9 @@ namespace SLC1_N
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                mxlLog.Instance.Error("网口扫码处理异常 ,行号" + ex.StackTrace + " ", ex);
 
             }
 

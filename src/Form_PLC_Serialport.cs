@@ -58,7 +58,7 @@ namespace SLC1_N
 
                 // 设置串口参数
                 Form1.f1.HCPLC_client.SerialPort = cb_PLCPortName.Text;
-                // A non-numeric baud text throws here and is only written to the console below.
+                // A non-numeric baud text throws here and is shown in the status label below.
                 Form1.f1.HCPLC_client.Baudrate = Convert.ToInt32(cb_PLCBaudRate.Text);
 
                 // 设置其他串口参数
@@ -94,6 +94,8 @@ namespace SLC1_N
             {
                 // 输出连接异常信息
                 Console.WriteLine("PLC连接异常: " + ex.Message);
+                lb_PLCCom_status.Text = "连接失败：" + ex.Message;
+                lb_PLCCom_status.ForeColor = System.Drawing.Color.Red;
             }
         }
 

@@ -5,7 +5,7 @@ using System.Text;
 namespace SLC1_N.Common
 {
     /// <summary>
-    /// 一个通道当前工件的测试记录。通过的正压、负压结果依次写入；AddRecord 把当前一轮存入列表并清空，
+    /// 一个通道当前工件的测试记录。正压、负压结果（含NG的一步）依次写入；AddRecord 把当前一轮存入列表并清空，
     /// GetRecordList 给出写入每日 TXT 的文本：已存的各轮，加上尚未存入但已有结果的当前一轮。
     /// </summary>
     public class TestRecord

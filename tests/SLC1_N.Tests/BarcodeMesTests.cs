@@ -417,6 +417,18 @@ namespace SLC1_N.Tests
         }
 
         [Fact]
+        public void SerialScanners_EachAbsentPortShowsItsOwnFailure()
+        {
+            // The default port names (COM21, COM11) are absent here, so every Open fails.
+            using (var st = new StationForm(load: false))
+            {
+                st.Call("SerialPort_Saoma_Init");
+                Assert.Equal("CH3串口扫码枪打开失败", st.Text("tb_CH1MainMessage"));
+                Assert.Equal("CH4串口扫码枪打开失败", st.Text("tb_CH2MainMessage"));
+            }
+        }
+
+        [Fact]
         public void KeysInACodeBoxOrOnTheMonitoredForm_GoThroughTheScanBuffer()
         {
             using (var s = new Station())

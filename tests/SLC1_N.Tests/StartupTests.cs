@@ -188,17 +188,24 @@ namespace SLC1_N.Tests
         }
 
         [Fact]
-        public void Record_NgAtPositive_IsOneNgLine()
+        public void Record_NgAtNegative_IsOneNgLineWithTheFailedHalf()
         {
-            // The result step sets only the code after an NG; CH4 then calls AddRecord, CH1 does not.
-            var ch4 = new TestRecord { Code = "C4000003" };
+            // The result step fills the failed half and sets Result false; CH4 then calls AddRecord, CH1 does not.
+            var ch4 = new TestRecord();
+            var ch1 = new TestRecord();
+            var records = new[] { (ch4, "C4000003"), (ch1, "C1000003") };
+            foreach (var (r, code) in records)
+            {
+                Pass(r, true, code, "100.00", "1.50");
+                Pass(r, false, code, "-80.00", "9.00");
+                r.Result = false;
+            }
             ch4.AddRecord();
-            var ch1 = new TestRecord { Code = "C1000003" };
-            foreach (var (r, code) in new[] { (ch4, "C4000003"), (ch1, "C1000003") })
+            foreach (var (r, code) in records)
             {
                 string line = Assert.Single(Lines(r.GetRecordList()));
                 Assert.Contains("条形码 " + code + " 结果NG", line);
-                Assert.DoesNotContain("测试压力", line);
+                Assert.Contains("负压 测试压力-80.00 泄漏量9.00", line);
             }
         }
     }

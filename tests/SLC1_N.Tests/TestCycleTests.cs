@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using SLC1_N.Common;
 using Xunit;
 
 namespace SLC1_N.Tests
@@ -71,9 +72,7 @@ namespace SLC1_N.Tests
                 Assert.Equal("正压", s.Form.CH1NowMode);
                 Assert.Contains("NG", s.Csv("在线NG"));
                 string record = s.Record();
-                Assert.Contains("条形码 " + Code + " 结果NG", record);
-                // Only passed halves are kept in the record; the failed one is in the grid row.
-                Assert.DoesNotContain("正压 测试压力", record);
+                Assert.Contains("条形码 " + Code + " 结果NG 正压 测试压力100.00 泄漏量9.00", record);
             }
         }
 
@@ -133,7 +132,7 @@ namespace SLC1_N.Tests
                 {
                     Assert.True(form.LL28CH1client.Connect("127.0.0.1"));
                     form.LL28CH1client.Start();
-                    var deadlines = TestUtil.Get<Dictionary<int, DateTime>>(form, "prepareOutTime_Dictionary");
+                    var deadlines = TestUtil.Get<IDictionary<int, DateTime>>(form, "prepareOutTime_Dictionary");
 
                     TestUtil.Call(form, "uiNavBar1_MenuItemClick", "CH1仪器启动", 0, 0);
                     form.CH1machine();
@@ -143,13 +142,23 @@ namespace SLC1_N.Tests
                     Assert.Equal(2, TestUtil.Get<int>(form, "ch1workstation"));
                     Assert.Equal("准备", form.lb_CH1_Status.Text);
 
+                    // A reset while waiting drops the deadline, so the next wait starts a fresh one.
+                    form.CH1yiqiParam_P = new yiqiParam();
+                    TestUtil.Set(form, "CH1TestRecord", new TestRecord());
+                    TestUtil.Call(form, "uiNavBar1_MenuItemClick", "CH1仪器-复位", 0, 0);
+                    form.CH1machine();
+                    Assert.False(deadlines.ContainsKey(1));
+                    TestUtil.Call(form, "uiNavBar1_MenuItemClick", "CH1仪器启动", 0, 0);
+                    form.CH1machine();
+                    form.CH1machine();
+
                     deadlines[1] = DateTime.Now.AddMilliseconds(-1);
                     form.CH1machine();
                     Assert.Equal(0, TestUtil.Get<int>(form, "ch1workstation"));
                     Assert.False(deadlines.ContainsKey(1));
                     form.CH1machine();
                     Assert.Equal("启动", form.lb_CH1_Status.Text);
-                    Assert.True(TestUtil.Wait(() => Count(mute.Text, "coil 0 = True") == 2, 3000), mute.Text);
+                    Assert.True(TestUtil.Wait(() => Count(mute.Text, "coil 0 = True") == 3, 3000), mute.Text);
                 }
                 finally
                 {
