@@ -282,21 +282,8 @@ namespace SLC1_N
                             IsContinue = true;
 
                             // 记录NG的一步（preMode 为刚结束的一步）
-                            if (preMode == "正压")
-                            {
-                                CH3TestRecord.IsPTested = true;
-                                CH3TestRecord.yiqiP_Param = GetYiqiParam(3, "P").Copy();
-                                CH3TestRecord.PTestPressure = testpressure1;
-                                CH3TestRecord.PLeak = testleak1;
-                            }
-                            else
-                            {
-                                CH3TestRecord.IsNTested = true;
-                                CH3TestRecord.yiqiN_Param = GetYiqiParam(3, "N").Copy();
-                                CH3TestRecord.NTestPressure = testpressure1;
-                                CH3TestRecord.NLeak = testleak1;
-                            }
-                            CH3TestRecord.Result = result1;
+                            bool positive = preMode == "正压";
+                            CH3TestRecord.SetStep(positive, GetYiqiParam(3, positive ? "P" : "N").Copy(), testpressure1, testleak1, result1);
                         }
                         else if (CH3NowMode == "负压")
                         {
@@ -642,21 +629,8 @@ namespace SLC1_N
                             IsContinue = true;
 
                             // 记录NG的一步（preMode 为刚结束的一步）
-                            if (preMode == "正压")
-                            {
-                                CH4TestRecord.IsPTested = true;
-                                CH4TestRecord.yiqiP_Param = GetYiqiParam(4, "P").Copy();
-                                CH4TestRecord.PTestPressure = testpressure1;
-                                CH4TestRecord.PLeak = testleak1;
-                            }
-                            else
-                            {
-                                CH4TestRecord.IsNTested = true;
-                                CH4TestRecord.yiqiN_Param = GetYiqiParam(4, "N").Copy();
-                                CH4TestRecord.NTestPressure = testpressure1;
-                                CH4TestRecord.NLeak = testleak1;
-                            }
-                            CH4TestRecord.Result = result1;
+                            bool positive = preMode == "正压";
+                            CH4TestRecord.SetStep(positive, GetYiqiParam(4, positive ? "P" : "N").Copy(), testpressure1, testleak1, result1);
                         }
                         else if (CH4NowMode == "负压")
                         {

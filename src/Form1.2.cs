@@ -281,21 +281,8 @@ namespace SLC1_N
                             tf = true;
 
                             // 记录NG的一步（Str_mode 为刚结束的一步）
-                            if (Str_mode == "正压")
-                            {
-                                CH1TestRecord.IsPTested = true;
-                                CH1TestRecord.yiqiP_Param = GetYiqiParam(1, "P").Copy();
-                                CH1TestRecord.PTestPressure = CH1_P;
-                                CH1TestRecord.PLeak = CH1_L;
-                            }
-                            else
-                            {
-                                CH1TestRecord.IsNTested = true;
-                                CH1TestRecord.yiqiN_Param = GetYiqiParam(1, "N").Copy();
-                                CH1TestRecord.NTestPressure = CH1_P;
-                                CH1TestRecord.NLeak = CH1_L;
-                            }
-                            CH1TestRecord.Result = isOK;
+                            bool positive = Str_mode == "正压";
+                            CH1TestRecord.SetStep(positive, GetYiqiParam(1, positive ? "P" : "N").Copy(), CH1_P, CH1_L, isOK);
                         }
                         else if (CH1NowMode == "负压")
                         {
@@ -638,21 +625,8 @@ namespace SLC1_N
                             tf = true;
 
                             // 记录NG的一步（Str_mode 为刚结束的一步）
-                            if (Str_mode == "正压")
-                            {
-                                CH2TestRecord.IsPTested = true;
-                                CH2TestRecord.yiqiP_Param = GetYiqiParam(2, "P").Copy();
-                                CH2TestRecord.PTestPressure = CH2_P;
-                                CH2TestRecord.PLeak = CH2_L;
-                            }
-                            else
-                            {
-                                CH2TestRecord.IsNTested = true;
-                                CH2TestRecord.yiqiN_Param = GetYiqiParam(2, "N").Copy();
-                                CH2TestRecord.NTestPressure = CH2_P;
-                                CH2TestRecord.NLeak = CH2_L;
-                            }
-                            CH2TestRecord.Result = isOK;
+                            bool positive = Str_mode == "正压";
+                            CH2TestRecord.SetStep(positive, GetYiqiParam(2, positive ? "P" : "N").Copy(), CH2_P, CH2_L, isOK);
                         }
                         else if (CH2NowMode == "负压")
                         {

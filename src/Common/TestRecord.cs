@@ -29,6 +29,26 @@ namespace SLC1_N.Common
             ClearPass();
         }
 
+        /// <summary>记录刚结束的一步（正压或负压）的参数、测试压力、泄漏量和结果。</summary>
+        public void SetStep(bool positive, yiqiParam param, string pressure, string leak, bool result)
+        {
+            if (positive)
+            {
+                IsPTested = true;
+                yiqiP_Param = param;
+                PTestPressure = pressure;
+                PLeak = leak;
+            }
+            else
+            {
+                IsNTested = true;
+                yiqiN_Param = param;
+                NTestPressure = pressure;
+                NLeak = leak;
+            }
+            Result = result;
+        }
+
         public void Reset()
         {
             records.Clear();
