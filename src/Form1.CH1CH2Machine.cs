@@ -26,15 +26,15 @@ namespace SLC1_N
             // refreshes those arrays between calls.
             switch (ch1workstation)
             {
-                case 0:
+                case yiqi.start:
                     SetLabelText(lb_CH1_Status, "启动", null);
                     // Coil 0 is written before moving to state 2, which then waits for coil 2 to
                     // go true. If coil 2 does not rise within the 5 s prepare window, state 2
                     // returns here and writes coil 0 again.
                     LL28CH1client.writeCoil("0", true);
-                    ch1workstation = 2;
+                    ch1workstation = yiqi.prepare;
                     break;
-                case 1:
+                case yiqi.rst:
                     //复位启动
                     LL28CH1client.writeCoil("1", true);
                     SetProgressBar(pb_CH1progressBar, 0);
@@ -57,9 +57,9 @@ namespace SLC1_N
                     // The pause gives the tester and PLC time to take the new parameters before
                     // standby starts polling coil 2 again.
                     Thread.Sleep(200);
-                    ch1workstation = 6;
+                    ch1workstation = yiqi.standby;
                     break;
-                case 2:
+                case yiqi.prepare:
                     // The start time is taken only on the first entry into state 2 for a part.
                     // bool_CH1start_time stays true across the negative step and any continuous
                     // repeats, so the elapsed time shown at the end covers the whole round.
@@ -80,7 +80,7 @@ namespace SLC1_N
                     else if (DateTime.Now > prepareOutTime_Dictionary[1])
                     {
                         prepareOutTime_Dictionary.Remove(1);
-                        ch1workstation = 0;
+                        ch1workstation = yiqi.start;
                         break;
                     }
                     CH1TestTime.startTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -110,10 +110,10 @@ namespace SLC1_N
                         SetLabelText(lb_CH1TestPressureUp, LL28CH1client.readFloat(13 + (0 * 2)), null);
                         SetLabelText(lb_CH1TestPressureDown, LL28CH1client.readFloat(15 + (0 * 2)), null);
                         //充气
-                        ch1workstation = 3;
+                        ch1workstation = yiqi.test;
                     }
                     break;
-                case 6:
+                case yiqi.standby:
                     SetLabelText(lb_CH1_Status, "待机", null);
                     //等待测试
                     if (LL28CH1client.ArrCoil[2] == true)
@@ -121,10 +121,10 @@ namespace SLC1_N
                         // Standby goes back to state 2, not state 3, so a part started from the
                         // tester side still gets the start time, the progress maximum and the
                         // phase times set up.
-                        ch1workstation = 2;
+                        ch1workstation = yiqi.prepare;
                     }
                     break;
-                case 3:
+                case yiqi.test:
                     #region 主设备状态
                     // Register 34 is the tester phase. Values outside 1 to 5 leave the status
                     // label unchanged.
@@ -198,16 +198,16 @@ namespace SLC1_N
                         }
                         if (TestResult != "")
                         {
-                            ch1workstation = 4;
+                            ch1workstation = yiqi.finish;
                         }
                         else
                         {
                             SetProgressBar(pb_CH1progressBar, 0);
-                            ch1workstation = 6;
+                            ch1workstation = yiqi.standby;
                         }
                     }
                     break;
-                case 4:
+                case yiqi.finish:
                     #region CH1数据显示
                     SetLabelText(lb_CH1_Status, "完成", null);
                     CH1TestTime.stopTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -323,7 +323,7 @@ namespace SLC1_N
                                 // A continuous repeat goes back through state 0 with positive
                                 // parameters already loaded, so the same part is tested again from
                                 // the positive step.
-                                ch1workstation = 0;
+                                ch1workstation = yiqi.start;
                             }
                         }
                         else if (!m_ContinueTest)
@@ -386,14 +386,14 @@ namespace SLC1_N
                             // The code box is cleared so the next part must supply a new code.
                             // Clearing it also keeps a later round from reusing the last code.
                             SetUITextBox(tb_CH1Code, "");
-                            ch1workstation = 6;
+                            ch1workstation = yiqi.standby;
                         }
                         // tf is false only after a positive OK. That goes to state 0 to start the
                         // negative step. When tf is true and the round stays open, the repeat path
                         // has already chosen state 0.
                         if (!tf)
                         {
-                            ch1workstation = 0;
+                            ch1workstation = yiqi.start;
                         }
                     }
                     break;
@@ -414,12 +414,12 @@ namespace SLC1_N
             // channel's sequence needs the same change in the other.
             switch (ch2workstation)
             {
-                case 0:
+                case yiqi.start:
                     SetLabelText(lb_CH2_Status, "启动", null);
                     LL28CH2client.writeCoil("0", true);
-                    ch2workstation = 2;
+                    ch2workstation = yiqi.prepare;
                     break;
-                case 1:
+                case yiqi.rst:
                     //复位启动
                     LL28CH2client.writeCoil("1", true);
                     SetProgressBar(pb_CH2progressBar, 0);
@@ -433,9 +433,9 @@ namespace SLC1_N
                     Slot_PLC_WriteCoil(1009, false);
                     Slot_PLC_WriteCoil(1001, GetYiqiParam(2, "P").opmode);
                     Thread.Sleep(200);
-                    ch2workstation = 6;
+                    ch2workstation = yiqi.standby;
                     break;
-                case 2:
+                case yiqi.prepare:
                     if (bool_CH2start_time == false)
                     {
                         bool_CH2start_time = true;
@@ -450,7 +450,7 @@ namespace SLC1_N
                     else if (DateTime.Now > prepareOutTime_Dictionary[2])
                     {
                         prepareOutTime_Dictionary.Remove(2);
-                        ch2workstation = 0;
+                        ch2workstation = yiqi.start;
                         break;
                     }
                     CH2TestTime.startTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -473,18 +473,18 @@ namespace SLC1_N
                         SetLabelText(lb_CH2TestPressureUp, LL28CH2client.readFloat(13), null);
                         SetLabelText(lb_CH2TestPressureDown, LL28CH2client.readFloat(15), null);
                         //充气
-                        ch2workstation = 3;
+                        ch2workstation = yiqi.test;
                     }
                     break;
-                case 6:
+                case yiqi.standby:
                     SetLabelText(lb_CH2_Status, "待机", null);
                     //等待测试
                     if (LL28CH2client.ArrCoil[2] == true)
                     {
-                        ch2workstation = 2;
+                        ch2workstation = yiqi.prepare;
                     }
                     break;
-                case 3:
+                case yiqi.test:
                     #region 主设备状态
                     int workstatus = Convert.ToInt32(LL28CH2client.ArrRegister[34]);
                     switch (workstatus)
@@ -549,16 +549,16 @@ namespace SLC1_N
                         }
                         if (TestResult != "")
                         {
-                            ch2workstation = 4;
+                            ch2workstation = yiqi.finish;
                         }
                         else
                         {
                             SetProgressBar(pb_CH2progressBar, 0);
-                            ch2workstation = 6;
+                            ch2workstation = yiqi.standby;
                         }
                     }
                     break;
-                case 4:
+                case yiqi.finish:
                     #region CH2数据显示
                     SetLabelText(lb_CH2_Status, "完成", null);
                     CH2TestTime.stopTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -665,7 +665,7 @@ namespace SLC1_N
                             else
                             {
                                 Thread.Sleep(200);
-                                ch2workstation = 0;
+                                ch2workstation = yiqi.start;
                             }
                         }
                         else if (!m_ContinueTest)
@@ -719,13 +719,13 @@ namespace SLC1_N
                             CH2testCount = 0;
                             CH2TestRecord.Reset();
                             SetUITextBox(tb_CH2Code, "");
-                            ch2workstation = 6;
+                            ch2workstation = yiqi.standby;
                         }
                         // A positive OK restarts the tester on the negative parameters that were
                         // just written.
                         if (!tf)
                         {
-                            ch2workstation = 0;
+                            ch2workstation = yiqi.start;
                         }
                     }
                     break;

@@ -28,15 +28,15 @@ namespace SLC1_N
             switch (ch3workstation)
             {                                     
                 // Pulses the start coil and then waits in state 2 for the tester to report ready.
-                case 0:
+                case yiqi.start:
                     SetLabelText(lb_CH3_Status, "启动");
                     LL28CH3client.writeCoil("0", true);               
-                    ch3workstation = 2;
+                    ch3workstation = yiqi.prepare;
                     break;
                 // Reset always returns the station to positive mode and to the positive parameter
                 // set. It also clears the continuous-test counter and the partial record, so a
                 // following start begins a fresh P then N cycle.
-                case 1: //复位
+                case yiqi.rst: //复位
                     LL28CH3client.writeCoil("1", true);          
                     SetProgressBar(pb_CH3progressBar, 0);
                     SetLabelText(lb_CH3_Status, "复位");
@@ -54,9 +54,9 @@ namespace SLC1_N
                     Slot_PLC_WriteCoil(1002, GetYiqiParam(3, "P").opmode);  //切换测试模式
                     System.Threading.Thread.Sleep(200);
 
-                    ch3workstation = 6;
+                    ch3workstation = yiqi.standby;
                     break;
-                case 2:
+                case yiqi.prepare:
                     // The start time is stamped only once per part. The flag stays set across the
                     // positive test, the negative test and any continuous repeats, and it is
                     // cleared only when the result is saved. The time shown later therefore covers
@@ -81,7 +81,7 @@ namespace SLC1_N
                         if (DateTime.Now > prepareOutTime_Dictionary[3]) //5S内 没有backReady 返回不信号OK
                         {
                             prepareOutTime_Dictionary.Remove(3);
-                            ch3workstation = 0; 
+                            ch3workstation = yiqi.start; 
                             break;
                         }
                     }                                                            
@@ -113,19 +113,19 @@ namespace SLC1_N
                         SetLabelText(lb_CH3TestPressureUp, LL28CH3client.readFloat(13));
                         SetLabelText(lb_CH3TestPressureDown, LL28CH3client.readFloat(15));
 
-                        ch3workstation = 3;
+                        ch3workstation = yiqi.test;
                     }
                     break;
                 // Idle state. It waits for coil 2 to rise, for example when a test is started from
                 // the tester itself.
-                case 6: //待机                                       
+                case yiqi.standby: //待机                                       
                     SetLabelText(lb_CH3_Status, "待机");                  
                     if (LL28CH3client.ArrCoil[2])
                     {
-                        ch3workstation = 2;                     
+                        ch3workstation = yiqi.prepare;                     
                     }
                     break; 
-                case 3:                                       
+                case yiqi.test:                                       
                     // Register 34 is the tester's phase: 1 prepare, 2 fill, 3 settle, 4 test, 5
                     // exhaust. Any other value leaves the status label unchanged.
                     int processstatus = Convert.ToInt32(LL28CH3client.ArrRegister[34]);
@@ -197,18 +197,18 @@ namespace SLC1_N
                         }
                         if (resultstring != "")
                         {
-                            ch3workstation = 4;
+                            ch3workstation = yiqi.finish;
                         }
                         else
                         {
                             SetProgressBar(pb_CH3progressBar, 0);
-                            ch3workstation = 6;
+                            ch3workstation = yiqi.standby;
                         }
                     } 
                     break;
                 // The result is re-read here. If coil 2 is already high again, this state repeats
                 // on the next tick and only refreshes the labels.
-                case 4: //启动完成                    
+                case yiqi.finish: //启动完成                    
                     SetLabelText(lb_CH3_Status, "完成");
 
                     CH3TestTime.stopTime=DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -323,7 +323,7 @@ namespace SLC1_N
                             else
                             {
                                 System.Threading.Thread.Sleep(200);
-                                ch3workstation = 0;
+                                ch3workstation = yiqi.start;
                             }
                         }
                         else if (!m_ContinueTest)
@@ -388,14 +388,14 @@ namespace SLC1_N
                             CH3TestRecord.Reset();
 
                             SetUITextBox(tb_CH3Code, "");
-                            ch3workstation = 6;
+                            ch3workstation = yiqi.standby;
                         }
                         // Set after the save block, so a positive pass ends in state 0 for the
                         // negative test. It overrides nothing else, because IsContinue is true in
                         // every other path.
                         if (!IsContinue)
                         {
-                            ch3workstation = 0;
+                            ch3workstation = yiqi.start;
                         }
                     } 
                     break;
@@ -410,12 +410,12 @@ namespace SLC1_N
         {
             switch (ch4workstation)
             {               
-                case 0:
+                case yiqi.start:
                     SetLabelText(lb_CH4_Status, "启动");
                     LL28CH4client.writeCoil("0", true);                   
-                    ch4workstation = 2;
+                    ch4workstation = yiqi.prepare;
                     break;
-                case 1: //复位
+                case yiqi.rst: //复位
                     LL28CH4client.writeCoil("1", true);                   
                     SetProgressBar(pb_CH4progressBar, 0);
                     SetLabelText(lb_CH4_Status, "复位");
@@ -430,9 +430,9 @@ namespace SLC1_N
                     Slot_PLC_WriteCoil(1003, GetYiqiParam(4, "P").opmode);
                     System.Threading.Thread.Sleep(200);
 
-                    ch4workstation = 6;
+                    ch4workstation = yiqi.standby;
                     break;
-                case 2:
+                case yiqi.prepare:
                     if (bool_CH4start_time == false)
                     {
                         bool_CH4start_time = true;
@@ -450,7 +450,7 @@ namespace SLC1_N
                         if (DateTime.Now > prepareOutTime_Dictionary[4]) //5S内 没有backReady 返回不信号OK
                         {
                             prepareOutTime_Dictionary.Remove(4);
-                            ch4workstation = 0; 
+                            ch4workstation = yiqi.start; 
                             break;
                         }
                     }                    
@@ -477,17 +477,17 @@ namespace SLC1_N
                         SetLabelText(lb_CH4TestPressureUp, LL28CH4client.readFloat(13));
                         SetLabelText(lb_CH4TestPressureDown, LL28CH4client.readFloat(15));
 
-                        ch4workstation = 3;
+                        ch4workstation = yiqi.test;
                     }
                     break;
-                case 6: //待机                    
+                case yiqi.standby: //待机                    
                     SetLabelText(lb_CH4_Status, "待机");                 
                     if (LL28CH4client.ArrCoil[2])
                     {
-                        ch4workstation = 2;
+                        ch4workstation = yiqi.prepare;
                     }
                     break;
-                case 3:                  
+                case yiqi.test:                  
                     int processstatus = Convert.ToInt32(LL28CH4client.ArrRegister[34]);
                     switch (processstatus)
                     {
@@ -553,16 +553,16 @@ namespace SLC1_N
 
                         if (resultstring != "")
                         {
-                            ch4workstation = 4;
+                            ch4workstation = yiqi.finish;
                         }
                         else
                         {                          
                             SetProgressBar(pb_CH4progressBar, 0);
-                            ch4workstation = 6;
+                            ch4workstation = yiqi.standby;
                         }
                     }
                     break;
-                case 4: //启动完成                    
+                case yiqi.finish: //启动完成                    
                     SetLabelText(lb_CH4_Status, "完成");
 
                     CH4TestTime.stopTime=DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -673,7 +673,7 @@ namespace SLC1_N
                             else
                             {
                                 System.Threading.Thread.Sleep(200);
-                                ch4workstation = 0;
+                                ch4workstation = yiqi.start;
                             }
                         }
                         else
@@ -725,11 +725,11 @@ namespace SLC1_N
                             CH4TestRecord.Reset();
 
                             SetUITextBox(tb_CH4Code, "");
-                            ch4workstation = 6;                           
+                            ch4workstation = yiqi.standby;                           
                         }
                         if (!IsContinue)
                         {
-                            ch4workstation = 0;
+                            ch4workstation = yiqi.start;
                         }
                     } 
                     break;

@@ -33,10 +33,10 @@ namespace SLC1_N
 
         #region 状态机赋值参数
         //状态机工序常规流程
-        private int ch1workstation = 0;
-        private int ch2workstation = 0;
-        private int ch3workstation = 0;
-        private int ch4workstation = 0;
+        private yiqi ch1workstation = yiqi.start;
+        private yiqi ch2workstation = yiqi.start;
+        private yiqi ch3workstation = yiqi.start;
+        private yiqi ch4workstation = yiqi.start;
 
         public static string m_ActionName;
         public static string m_Tools;
@@ -548,8 +548,8 @@ namespace SLC1_N
         private void RunMachine(CancellationToken token)
         {
 
-            // The step is reset to 6 only once, when the loop starts, not on every pass.
-            ch1workstation = 6;//默认工序为6
+            // The step is set to standby only once, when the loop starts, not on every pass.
+            ch1workstation = yiqi.standby;//默认工序为待机
 
 
 
@@ -591,7 +591,7 @@ namespace SLC1_N
         private void RunMachine2(CancellationToken token)
         {
 
-            ch2workstation = 6;//默认工序为6
+            ch2workstation = yiqi.standby;//默认工序为待机
 
 
 
@@ -631,7 +631,7 @@ namespace SLC1_N
         private void RunMachine3(CancellationToken token)
         {
 
-            ch3workstation = 6;//默认工序为6
+            ch3workstation = yiqi.standby;//默认工序为待机
 
 
 
@@ -670,7 +670,7 @@ namespace SLC1_N
         private void RunMachine4(CancellationToken token)
         {
 
-            ch4workstation = 6;//默认工序为6
+            ch4workstation = yiqi.standby;//默认工序为待机
 
 
 

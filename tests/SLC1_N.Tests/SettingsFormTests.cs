@@ -76,12 +76,12 @@ namespace SLC1_N.Tests
             using (new TestUtil.Config())
             using (var st = new StationForm(load: false))
             {
-                foreach (var role in new[] { ("管理员", "3333", 6, true), ("操作员", "1111", 6, false), ("工程师", "2222", 0, false), ("厂商", "8888", 0, true) })
+                foreach (var role in new[] { ("管理员", "3333", Form1.yiqi.standby, true), ("操作员", "1111", Form1.yiqi.standby, false), ("工程师", "2222", Form1.yiqi.start, false), ("厂商", "8888", Form1.yiqi.start, true) })
                 {
                     Assert.True(LogOn(role.Item1, role.Item2));
-                    TestUtil.Set(st.Form, "ch1workstation", 6);
+                    TestUtil.Set(st.Form, "ch1workstation", Form1.yiqi.standby);
                     st.Menu("CH1仪器启动");
-                    Assert.True(role.Item3 == st.Get<int>("ch1workstation"), role.Item1 + " start");
+                    Assert.True(role.Item3 == st.Get<Form1.yiqi>("ch1workstation"), role.Item1 + " start");
                     Assert.All(CodeBoxes, b => Assert.True(role.Item4 == st.Get<TextBox>(b).Enabled, role.Item1 + " " + b));
 
                     st.Menu("高级功能设置");

@@ -104,11 +104,11 @@ namespace SLC1_N.Tests
             {
                 s.Scan(Code);
                 s.Menu("CH1仪器启动");
-                s.WaitFor(() => s.Form.CH1NowMode == "负压" && s.Step == 3, 10000);
+                s.WaitFor(() => s.Form.CH1NowMode == "负压" && s.Step == Form1.yiqi.test, 10000);
 
                 s.Menu("CH1仪器-复位");
 
-                s.WaitFor(() => s.Step == 6 && s.Text("lb_CH1_Status") == "待机", 5000);
+                s.WaitFor(() => s.Step == Form1.yiqi.standby && s.Text("lb_CH1_Status") == "待机", 5000);
                 Assert.Equal("正压", s.Form.CH1NowMode);
                 Assert.Contains(": abort", s.Tester.Text);
                 s.WaitFor(() => AfterLast(s.Plc.Text, "coil 1008 = True").Contains("coil 1008 = False")
@@ -139,7 +139,7 @@ namespace SLC1_N.Tests
                     form.CH1machine();
                     Assert.InRange(deadlines[1], DateTime.Now.AddSeconds(4), DateTime.Now.AddSeconds(5));
                     form.CH1machine();
-                    Assert.Equal(2, TestUtil.Get<int>(form, "ch1workstation"));
+                    Assert.Equal(Form1.yiqi.prepare, TestUtil.Get<Form1.yiqi>(form, "ch1workstation"));
                     Assert.Equal("准备", form.lb_CH1_Status.Text);
 
                     // A reset while waiting drops the deadline, so the next wait starts a fresh one.
@@ -154,7 +154,7 @@ namespace SLC1_N.Tests
 
                     deadlines[1] = DateTime.Now.AddMilliseconds(-1);
                     form.CH1machine();
-                    Assert.Equal(0, TestUtil.Get<int>(form, "ch1workstation"));
+                    Assert.Equal(Form1.yiqi.start, TestUtil.Get<Form1.yiqi>(form, "ch1workstation"));
                     Assert.False(deadlines.ContainsKey(1));
                     form.CH1machine();
                     Assert.Equal("启动", form.lb_CH1_Status.Text);
@@ -204,11 +204,11 @@ namespace SLC1_N.Tests
             {
                 s.Scan(Code);
                 s.Menu("CH1仪器启动");
-                s.WaitFor(() => s.Step == 3, 5000);
+                s.WaitFor(() => s.Step == Form1.yiqi.test, 5000);
 
                 s.Form.LL28CH1client.writeCoil("1", true); // stopped at the tester: coil 2 drops, result 0
 
-                s.WaitFor(() => s.Step == 6 && s.Text("lb_CH1_Status") == "待机", 5000);
+                s.WaitFor(() => s.Step == Form1.yiqi.standby && s.Text("lb_CH1_Status") == "待机", 5000);
                 Assert.Equal("", s.Text("lb_CH1_Result"));
                 Assert.Equal(0, s.Form.pb_CH1progressBar.Value);
                 Assert.Empty(s.Rows);
@@ -329,7 +329,7 @@ namespace SLC1_N.Tests
                 }
             }
 
-            public int Step => TestUtil.Get<int>(Form, "ch1workstation");
+            public Form1.yiqi Step => TestUtil.Get<Form1.yiqi>(Form, "ch1workstation");
 
             public List<DataGridViewRow> Rows => Form.DataGridView1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
 
@@ -350,7 +350,7 @@ namespace SLC1_N.Tests
             }
 
             /// <summary>Until the part is counted and the machine is back in standby.</summary>
-            public void WaitForPart() => WaitFor(() => Text("lb_Total") == "1" && Step == 6, 15000);
+            public void WaitForPart() => WaitFor(() => Text("lb_Total") == "1" && Step == Form1.yiqi.standby, 15000);
 
             public string RecordOrNull()
             {
