@@ -247,14 +247,14 @@ namespace SLC1_N
                     {
                         SetProgressBar(pb_CH1progressBar, pb_CH1progressBar.Maximum);
                         CH1TestRecord.Code = tb_CH1Code.Text;
-                        bool tf = false;
-                        bool isAllOK = false;
+                        bool isPassDone = false;
+                        bool isSaved = false;
                         // The mode is saved before it is switched, so the history row shows the
                         // step that just finished rather than the next one.
                         string Str_mode = CH1NowMode;
-                        // A positive OK only arms the negative step. tf stays false, so the code
-                        // below sends state 0 to restart the tester with the new parameters, and
-                        // nothing is counted or uploaded yet.
+                        // A positive OK only arms the negative step. isPassDone stays false, so the
+                        // code below sends state 0 to restart the tester with the new parameters,
+                        // and nothing is counted or uploaded yet.
                         if (CH1NowMode == "正压" && isOK)
                         {
                             CH1NowMode = "负压";
@@ -278,7 +278,7 @@ namespace SLC1_N
                             LL28CH1client.writeRegisters(1006, GetYiqiParam(1, "P").GetArray());
                             Thread.Sleep(300);
 
-                            tf = true;
+                            isPassDone = true;
 
                             // 记录NG的一步（Str_mode 为刚结束的一步）
                             bool positive = Str_mode == "正压";
@@ -292,7 +292,7 @@ namespace SLC1_N
                             LL28CH1client.writeRegisters(1006, GetYiqiParam(1, "P").GetArray());
                             Thread.Sleep(300);
 
-                            tf = true;
+                            isPassDone = true;
 
                             // 记录测试结果到负压Flaw中（将检漏后的值传到负压Flaw中）
                             CH1TestRecord.IsNTested = true;
@@ -305,9 +305,9 @@ namespace SLC1_N
                         //正压&负压检漏结果为OK,且连续检漏,则进入下次检漏
                         if (!isOK)
                         {
-                            isAllOK = true;
+                            isSaved = true;
                         }
-                        else if (m_ContinueTest && tf)
+                        else if (m_ContinueTest && isPassDone)
                         {
                             CH1testCount++;
                             // Each finished pass is saved as its own record. Reset below clears
@@ -315,7 +315,7 @@ namespace SLC1_N
                             CH1TestRecord.AddRecord();
                             if (CH1testCount >= m_ContinueTestCount)
                             {
-                                isAllOK = true;
+                                isSaved = true;
                             }
                             else
                             {
@@ -328,14 +328,14 @@ namespace SLC1_N
                         }
                         else if (!m_ContinueTest)
                         {
-                            isAllOK = true;
+                            isSaved = true;
                         }
                         //记录测试历史
                         DataGridView1.Invoke(new Action<int, bool, string, string>(Display), 1, isOK, tb_CH1Code.Text, Str_mode);
-                        // tf is required as well, because isAllOK alone can be true after a
+                        // isPassDone is required as well, because isSaved alone can be true after a
                         // positive OK when continuous mode is off, and that must not close the
                         // round.
-                        if (isAllOK && tf)
+                        if (isSaved && isPassDone)
                         {
                             bool_CH1start_time = false;
                             // The elapsed time covers the whole round, including the negative step
@@ -360,15 +360,15 @@ namespace SLC1_N
                             //出站
                             if (m_MESswitch)
                             {
-                                (bool, string) tab1 = chuzhan(1, tb_CH1Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, isOK);
-                                if (tab1.Item1)
+                                (bool, string) chuzhanResult = chuzhan(1, tb_CH1Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, isOK);
+                                if (chuzhanResult.Item1)
                                 {
                                     SetLabelText(lb_CH1MES_OUTstatus, "PASS", Color.Green);
                                 }
                                 else
                                 {
                                     SetLabelText(lb_CH1MES_OUTstatus, "NG", Color.Red);
-                                    SetUITextBox(tb_CH1MainMessage, "CH1 出站NG:" + tab1.Item2);
+                                    SetUITextBox(tb_CH1MainMessage, "CH1 出站NG:" + chuzhanResult.Item2);
                                 }
                             }
                             //给PLC发送信号
@@ -388,10 +388,10 @@ namespace SLC1_N
                             SetUITextBox(tb_CH1Code, "");
                             ch1workstation = yiqi.standby;
                         }
-                        // tf is false only after a positive OK. That goes to state 0 to start the
-                        // negative step. When tf is true and the round stays open, the repeat path
-                        // has already chosen state 0.
-                        if (!tf)
+                        // isPassDone is false only after a positive OK. That goes to state 0 to start
+                        // the negative step. When isPassDone is true and the round stays open, the
+                        // repeat path has already chosen state 0.
+                        if (!isPassDone)
                         {
                             ch1workstation = yiqi.start;
                         }
@@ -593,8 +593,8 @@ namespace SLC1_N
                     {
                         SetProgressBar(pb_CH2progressBar, pb_CH2progressBar.Maximum);
                         CH2TestRecord.Code = tb_CH2Code.Text;
-                        bool tf = false;
-                        bool isAllOK = false;
+                        bool isPassDone = false;
+                        bool isSaved = false;
                         string Str_mode = CH2NowMode;
                         if (CH2NowMode == "正压" && isOK)
                         {
@@ -622,7 +622,7 @@ namespace SLC1_N
                             LL28CH2client.writeRegisters(1006, GetYiqiParam(2, "P").GetArray());
                             Thread.Sleep(300);
 
-                            tf = true;
+                            isPassDone = true;
 
                             // 记录NG的一步（Str_mode 为刚结束的一步）
                             bool positive = Str_mode == "正压";
@@ -636,7 +636,7 @@ namespace SLC1_N
                             LL28CH2client.writeRegisters(1006, GetYiqiParam(2, "P").GetArray());
                             Thread.Sleep(300);
 
-                            tf = true;
+                            isPassDone = true;
 
                             // 记录测试结果到负压Flaw中（将检漏后的值传到负压Flaw中）
                             CH2TestRecord.IsNTested = true;
@@ -650,17 +650,17 @@ namespace SLC1_N
                         if (!isOK)
                         {
                             // NG closes the round. An OK closes it only after the configured
-                            // number of full passes, or at once when continuous mode is off and tf
-                            // is set.
-                            isAllOK = true;
+                            // number of full passes, or at once when continuous mode is off and
+                            // isPassDone is set.
+                            isSaved = true;
                         }
-                        else if (m_ContinueTest && tf)
+                        else if (m_ContinueTest && isPassDone)
                         {
                             this.CH2testCount++;
                             CH2TestRecord.AddRecord();
                             if (CH2testCount >= m_ContinueTestCount)
                             {
-                                isAllOK = true;
+                                isSaved = true;
                             }
                             else
                             {
@@ -670,13 +670,13 @@ namespace SLC1_N
                         }
                         else if (!m_ContinueTest)
                         {
-                            isAllOK = true;
+                            isSaved = true;
                         }
                         //记录测试历史
                         DataGridView2.Invoke(new Action<int, bool, string, string>(Display), 2, isOK, tb_CH2Code.Text, Str_mode);
-                        // A positive OK leaves tf false, so it never closes the round, even when
-                        // isAllOK is true.
-                        if (isAllOK && tf)
+                        // A positive OK leaves isPassDone false, so it never closes the round, even
+                        // when isSaved is true.
+                        if (isSaved && isPassDone)
                         {
                             bool_CH2start_time = false;
                             int times = (int)(DateTime.Now - CH2start_time).TotalSeconds;
@@ -696,15 +696,15 @@ namespace SLC1_N
                             //出站
                             if (m_MESswitch)
                             {
-                                (bool, string) tab2 = chuzhan(2, tb_CH2Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, isOK);
-                                if (tab2.Item1)
+                                (bool, string) chuzhanResult = chuzhan(2, tb_CH2Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, isOK);
+                                if (chuzhanResult.Item1)
                                 {
                                     SetLabelText(lb_CH2MES_OUTstatus, "PASS", Color.Green);
                                 }
                                 else
                                 {
                                     SetLabelText(lb_CH2MES_OUTstatus, "NG", Color.Red);
-                                    SetUITextBox(tb_CH2MainMessage, "CH2 出站NG:" + tab2.Item2);
+                                    SetUITextBox(tb_CH2MainMessage, "CH2 出站NG:" + chuzhanResult.Item2);
                                 }
                             }
                             //给PLC发送信号
@@ -723,7 +723,7 @@ namespace SLC1_N
                         }
                         // A positive OK restarts the tester on the negative parameters that were
                         // just written.
-                        if (!tf)
+                        if (!isPassDone)
                         {
                             ch2workstation = yiqi.start;
                         }

@@ -245,13 +245,13 @@ namespace SLC1_N
 
                         CH3TestRecord.Code = tb_CH3Code.Text;
                         bool IsSaved = false;
-                        bool IsContinue = false;
+                        bool IsPassDone = false;
                         // The mode is captured before it is switched, so the grid row shows the
                         // test that just ran rather than the next one.
                         string preMode = CH3NowMode;
                         
                         // A positive pass switches the tester to negative by setting coil 1010
-                        // true, then the N mode and then the N parameters. IsContinue stays false,
+                        // true, then the N mode and then the N parameters. IsPassDone stays false,
                         // so state 0 below starts the negative test at once and nothing is saved
                         // yet.
                         if (CH3NowMode == "正压" && result1)
@@ -279,7 +279,7 @@ namespace SLC1_N
                             Slot_PLC_WriteCoil(1002, GetYiqiParam(3, "P").opmode); //转向正压
                             LL28CH3client.writeRegisters(1006, GetYiqiParam(3, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
-                            IsContinue = true;
+                            IsPassDone = true;
 
                             // 记录NG的一步（preMode 为刚结束的一步）
                             bool positive = preMode == "正压";
@@ -292,7 +292,7 @@ namespace SLC1_N
                             Slot_PLC_WriteCoil(1002, GetYiqiParam(3, "P").opmode);  //转向正压
                             LL28CH3client.writeRegisters(1006, GetYiqiParam(3, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
-                            IsContinue = true;
+                            IsPassDone = true;
 
                             CH3TestRecord.IsNTested = true;
                             CH3TestRecord.yiqiN_Param = GetYiqiParam(3, "N").Copy();
@@ -308,7 +308,7 @@ namespace SLC1_N
                         {
                             IsSaved = true;
                         }
-                        else if (m_ContinueTest && IsContinue)
+                        else if (m_ContinueTest && IsPassDone)
                         {
                             CH3testCount++;
                             CH3TestRecord.AddRecord();
@@ -336,7 +336,7 @@ namespace SLC1_N
 
                         // The part is final only when it was both saved and ended in positive
                         // mode. The end of a positive test never reaches this block.
-                        if (IsSaved && IsContinue)
+                        if (IsSaved && IsPassDone)
                         {
                             bool_CH3start_time = false;
                             // Seconds are truncated. For example, 12.9 s is shown as "12 s".
@@ -364,15 +364,15 @@ namespace SLC1_N
                                 // Check-out to the factory system happens only when the switch is
                                 // on. A failed check-out is shown but does not stop the line
                                 // signal below.
-                                var mes_out1 = chuzhan(3, tb_CH3Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, result1);
-                                if (mes_out1.Item1)
+                                var chuzhanResult = chuzhan(3, tb_CH3Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, result1);
+                                if (chuzhanResult.Item1)
                                 {
                                     SetLabelText(lb_CH3MES_OUTstatus, "PASS", Color.Green);
                                 }
                                 else
                                 {
                                     SetLabelText(lb_CH3MES_OUTstatus, "NG", Color.Red);
-                                    SetUITextBox(tb_CH1MainMessage, "CH3 出站NG:" + mes_out1.Item2);
+                                    SetUITextBox(tb_CH1MainMessage, "CH3 出站NG:" + chuzhanResult.Item2);
                                 }
                             }                          
                             // Coil 1006 tells the line controller that station 3 is done. It is
@@ -391,9 +391,9 @@ namespace SLC1_N
                             ch3workstation = yiqi.standby;
                         }
                         // Set after the save block, so a positive pass ends in state 0 for the
-                        // negative test. It overrides nothing else, because IsContinue is true in
+                        // negative test. It overrides nothing else, because IsPassDone is true in
                         // every other path.
-                        if (!IsContinue)
+                        if (!IsPassDone)
                         {
                             ch3workstation = yiqi.start;
                         }
@@ -598,7 +598,7 @@ namespace SLC1_N
 
                         CH4TestRecord.Code = tb_CH4Code.Text;                       
                         bool IsSaved = false;
-                        bool IsContinue = false;
+                        bool IsPassDone = false;
                         string preMode = CH4NowMode;
 
                         // A positive pass switches to negative and restarts through state 0
@@ -626,7 +626,7 @@ namespace SLC1_N
                             Slot_PLC_WriteCoil(1003, GetYiqiParam(4, "P").opmode); //转向正压
                             LL28CH4client.writeRegisters(1006, GetYiqiParam(4, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
-                            IsContinue = true;
+                            IsPassDone = true;
 
                             // 记录NG的一步（preMode 为刚结束的一步）
                             bool positive = preMode == "正压";
@@ -639,7 +639,7 @@ namespace SLC1_N
                             Slot_PLC_WriteCoil(1003, GetYiqiParam(4, "P").opmode);  //转向正压
                             LL28CH4client.writeRegisters(1006, GetYiqiParam(4, "P").GetArray());
                             System.Threading.Thread.Sleep(300);
-                            IsContinue = true;
+                            IsPassDone = true;
 
                             CH4TestRecord.IsNTested = true;
                             CH4TestRecord.yiqiN_Param = GetYiqiParam(4, "N").Copy();
@@ -651,7 +651,7 @@ namespace SLC1_N
 
                         // For station 4, a record is appended whenever the part ends, whether by a
                         // failure or by a negative pass, and whether or not continuous mode is on.
-                        if (IsContinue)
+                        if (IsPassDone)
                         {
                             CH4TestRecord.AddRecord();
                         }
@@ -660,7 +660,7 @@ namespace SLC1_N
                         {
                             IsSaved = true;
                         }
-                        else if (m_ContinueTest && IsContinue)
+                        else if (m_ContinueTest && IsPassDone)
                         {
                             CH4testCount++;
 
@@ -683,7 +683,7 @@ namespace SLC1_N
 
                         DataGridView2.Invoke(new Action<int, bool, string, string>(Display), 4, result1, tb_CH4Code.Text,preMode);
                         // Final only when saved and back in positive mode, as for station 3.
-                        if (IsSaved && IsContinue)
+                        if (IsSaved && IsPassDone)
                         {
                             bool_CH4start_time = false;
                             int reworktime = (int)(DateTime.Now - CH4start_time).TotalSeconds;
@@ -704,15 +704,15 @@ namespace SLC1_N
                             CreateFile(4, result1, tb_CH4Code.Text, CH4TestRecord.GetRecordList());
                             if (m_MESswitch)
                             {                              
-                                var mes_out2 = chuzhan(4, tb_CH4Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, result1);
-                                if (mes_out2.Item1)
+                                var chuzhanResult = chuzhan(4, tb_CH4Code.Text, m_ActionName, m_Tools, G_CHECKFLOWID, result1);
+                                if (chuzhanResult.Item1)
                                 {
                                     SetLabelText(lb_CH4MES_OUTstatus, "PASS", Color.Green);
                                 }
                                 else
                                 {
                                     SetLabelText(lb_CH4MES_OUTstatus, "NG", Color.Red);
-                                    SetUITextBox(tb_CH2MainMessage, "CH4 出站NG:" + mes_out2.Item2);
+                                    SetUITextBox(tb_CH2MainMessage, "CH4 出站NG:" + chuzhanResult.Item2);
                                 }
                             }
                             // Coil 1007 is the station-4 done signal to the line controller.
@@ -727,7 +727,7 @@ namespace SLC1_N
                             SetUITextBox(tb_CH4Code, "");
                             ch4workstation = yiqi.standby;                           
                         }
-                        if (!IsContinue)
+                        if (!IsPassDone)
                         {
                             ch4workstation = yiqi.start;
                         }
