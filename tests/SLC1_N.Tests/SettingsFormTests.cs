@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SLC1_N.Tests
 {
-    /// <summary>Issue "Login, roles and settings forms".</summary>
+    /// <summary>Login, roles and settings forms.</summary>
     public class SettingsFormTests
     {
         private static readonly string[] CodeBoxes = { "tb_CH1codeLeng", "tb_CH2codeLeng", "tb_CH3codeLeng", "tb_CH4codeLeng" };

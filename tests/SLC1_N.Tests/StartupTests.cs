@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SLC1_N.Tests
 {
-    /// <summary>Issue "Build, start": start-up, test parameters to the tester, daily TXT record.</summary>
+    /// <summary>Start-up, test parameters to the tester, daily TXT record.</summary>
     public class StartupTests
     {
         [Fact]
