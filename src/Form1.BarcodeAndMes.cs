@@ -19,19 +19,19 @@ namespace SLC1_N
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lb_CH3Code_TextChanged(object sender, EventArgs e)
+        private void CH3Code_TextChanged(object sender, EventArgs e)
         {
             if (!tb_CH3Code.Text.IsNullOrEmpty())
             {
                 // Compares text, not numbers. A limit typed as "08" or containing a non-digit
                 // never equals a length such as "8", so every scan is rejected until the limit
                 // text is a plain integer.
-                bool a = tb_CH3Code.Text.Length.ToString() == tb_CH3codeLeng.Text.Trim();
+                bool isLengthOK = tb_CH3Code.Text.Length.ToString() == tb_CH3codeLeng.Text.Trim();
                 // Non-short-circuit & evaluates all three comparisons, and the code must differ
                 // from every other channel's box. This box is non-empty here, so an empty box on
                 // another channel never counts as a duplicate.
-                bool b = (tb_CH3Code.Text != tb_CH1Code.Text & tb_CH3Code.Text != tb_CH2Code.Text & tb_CH3Code.Text != tb_CH4Code.Text);
-                if (a && b)
+                bool isUnique = (tb_CH3Code.Text != tb_CH1Code.Text & tb_CH3Code.Text != tb_CH2Code.Text & tb_CH3Code.Text != tb_CH4Code.Text);
+                if (isLengthOK && isUnique)
                 {
                     // The tester gets its parameters and the alarm coil is reset before the start
                     // coil is written, so a test does not start on old settings or a latched
@@ -50,8 +50,8 @@ namespace SLC1_N
                         Task.Run(() =>
                         {
                             //-------------------------- A线LL28MES入站判断 -----------------------
-                            var r = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
-                            if (r.Item1)
+                            var ruzhanResult = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
+                            if (ruzhanResult.pass)
                             {
                                 //此处为入站验证Pass
                                 SetLabelText(lb_CH3MES_INstatus, "PASS", Color.Green);
@@ -83,7 +83,7 @@ namespace SLC1_N
                                 //此处为入站验证Fail
                                 SetLabelText(lb_CH3MES_INstatus, "NG", Color.Red);
                                 // CH3 messages go to the CH1 message box; CH4 uses the CH2 box.
-                                SetUITextBox(tb_CH1MainMessage, "CH3 入站NG:" + r.Item2);
+                                SetUITextBox(tb_CH1MainMessage, "CH3 入站NG:" + ruzhanResult.msg);
                                 if (HCPLC_client.Connected)
                                 {
                                     lock (plcLock)
@@ -130,13 +130,13 @@ namespace SLC1_N
                 }
                 else
                 {
-                    if (!a)
+                    if (!isLengthOK)
                     {
                         // A length error is reported in preference to a duplicate. The duplicate
                         // message appears only when the length is right.
                         SetUITextBox(tb_CH1MainMessage, $"[CH3]当前条码长度{tb_CH3Code.Text.Length},限定{tb_CH3codeLeng.Text}");
                     }
-                    else if (!b)
+                    else if (!isUnique)
                     {
                         SetUITextBox(tb_CH1MainMessage, "[CH3]当前条码重复");
                     }
@@ -156,13 +156,13 @@ namespace SLC1_N
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lb_CH4Code_TextChanged(object sender, EventArgs e)
+        private void CH4Code_TextChanged(object sender, EventArgs e)
         {
             if (!tb_CH4Code.Text.IsNullOrEmpty())
             {
-                bool a = tb_CH4Code.Text.Length.ToString() == tb_CH4codeLeng.Text.Trim();
-                bool b = (tb_CH4Code.Text != tb_CH1Code.Text & tb_CH4Code.Text != tb_CH2Code.Text & tb_CH4Code.Text != tb_CH3Code.Text);
-                if (a && b)
+                bool isLengthOK = tb_CH4Code.Text.Length.ToString() == tb_CH4codeLeng.Text.Trim();
+                bool isUnique = (tb_CH4Code.Text != tb_CH1Code.Text & tb_CH4Code.Text != tb_CH2Code.Text & tb_CH4Code.Text != tb_CH3Code.Text);
+                if (isLengthOK && isUnique)
                 {
                     CH4NowMode = "正压";//人机界面折射，记录当前通道的试漏类型
                     LL28CH4client.writeRegisters(1006, GetYiqiParam(4, "P").GetArray());//更新寄存器参数
@@ -176,8 +176,8 @@ namespace SLC1_N
                         Task.Run(() =>
                         {
                             //-------------------------- B线LL28MES入站判断 -----------------------
-                            var r = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
-                            if (r.Item1)
+                            var ruzhanResult = ruzhan(sn, m_ActionName, m_Tools);  // 调用MES接口进行入站验证
+                            if (ruzhanResult.pass)
                             {
                                 //此处为入站验证Pass
                                 SetLabelText(lb_CH4MES_INstatus, "PASS", Color.Green);
@@ -201,7 +201,7 @@ namespace SLC1_N
                             {
                                 //此处为入站验证Fail
                                 SetLabelText(lb_CH4MES_INstatus, "NG", Color.Red);
-                                SetUITextBox(tb_CH2MainMessage, "CH4 入站NG:" + r.Item2);
+                                SetUITextBox(tb_CH2MainMessage, "CH4 入站NG:" + ruzhanResult.msg);
                                 if (HCPLC_client.Connected)
                                 {
                                     lock (plcLock)
@@ -244,11 +244,11 @@ namespace SLC1_N
                 }
                 else
                 {
-                    if (!a)
+                    if (!isLengthOK)
                     {
                         SetUITextBox(tb_CH2MainMessage, $"[CH4]当前条码长度{tb_CH4Code.Text.Length},限定{tb_CH4codeLeng.Text}");
                     }
-                    else if (!b)
+                    else if (!isUnique)
                     {
                         SetUITextBox(tb_CH2MainMessage, "[CH4]当前条码重复");
                     }
@@ -426,8 +426,8 @@ namespace SLC1_N
         public static bool HQMES_Init()
         {
             // 定义缓冲区传出的接口字符
-            int num = 102400;
-            StringBuilder sInfo = new StringBuilder(num);
+            int infoLen = 102400;
+            StringBuilder sInfo = new StringBuilder(infoLen);
 
             // A non-zero handle means the link is already initialised, so repeat calls return true
             // without reconnecting.
@@ -436,13 +436,12 @@ namespace SLC1_N
                 // Kept in a static field so the callback stays referenced after this method
                 // returns.
                 tempFunc = new MESBackFunc(WriteLogFile);
-                if (MesInit(tempFunc, ref hMes, sInfo, ref num) == 0)
+                if (MesInit(tempFunc, ref hMes, sInfo, ref infoLen) == 0)
                 {
                     // The info buffer must hold a JSON object; anything else makes this parse or
                     // cast throw.
-                    JObject josnObj = (JObject)JsonConvert.DeserializeObject(sInfo.ToString());
-                    string hMsg = "";
-                    hMsg = josnObj.GetValue("H_MSG") == null ? "" : josnObj.GetValue("H_MSG").ToString();
+                    JObject jsonObj = (JObject)JsonConvert.DeserializeObject(sInfo.ToString());
+                    string hMsg = jsonObj.GetValue("H_MSG") == null ? "" : jsonObj.GetValue("H_MSG").ToString();
                     MessageBox.Show("初始化链接MES 成功 ！MEShelper版本：" + hMsg);
                     return true;
                 }
@@ -463,39 +462,39 @@ namespace SLC1_N
         public static (bool pass, string msg) ruzhan(string SN, string ActionName, string toolName)
         {
             var time = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            int i = 102400;
-            var strdata = new StringBuilder(i);
+            int infoLen = 102400;
+            var strdata = new StringBuilder(infoLen);
             if (hMes != 0)
             {
-                var checkFolwID = "";
+                var checkFlowID = "";
                 string eCSN = "";
                 string hMsg = "";
                 string gData = "";
                 string needload = "";
                 // 记录调用参数
-                mxlLog.Instance.MESDebug($"入站 SN:{SN} - ActionName:{ActionName} - toolName:{toolName} - sInfo:{strdata} - InfoLen:{i}");
+                mxlLog.Instance.MESDebug($"入站 SN:{SN} - ActionName:{ActionName} - toolName:{toolName} - sInfo:{strdata} - InfoLen:{infoLen}");
                 // A zero return only means the call went through. Entry passes only when H_MSG is
                 // exactly "MES response:".
-                if (MesStart(hMes, SN, ActionName, toolName, strdata, ref i) == 0)
+                if (MesStart(hMes, SN, ActionName, toolName, strdata, ref infoLen) == 0)
                 {
                     // 记录返回结果
                     mxlLog.Instance.MESDebug($"入站 OK:{SN} - sInfo:{strdata.ToString()}");
 
-                    JObject josnObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
-                    checkFolwID = josnObj1.GetValue("DATA") == null ? "" : josnObj1.GetValue("DATA").ToString();
+                    JObject jsonObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
+                    checkFlowID = jsonObj1.GetValue("DATA") == null ? "" : jsonObj1.GetValue("DATA").ToString();
 
                     // DATA carries a JSON object as a string, so it is parsed a second time; a reply
                     // without DATA gives an empty CSN and flow ID.
-                    JObject josnObj = (JObject)JsonConvert.DeserializeObject(checkFolwID) ?? new JObject();
-                    eCSN = josnObj.GetValue("CSN") == null ? "" : josnObj.GetValue("CSN").ToString();
+                    JObject jsonObj = (JObject)JsonConvert.DeserializeObject(checkFlowID) ?? new JObject();
+                    eCSN = jsonObj.GetValue("CSN") == null ? "" : jsonObj.GetValue("CSN").ToString();
 
                     // This is a shared field: each entry call, from any channel, overwrites the
                     // flow ID.
-                    G_CHECKFLOWID = josnObj.GetValue("G_CHECKFLOWID") == null ? "" : josnObj.GetValue("G_CHECKFLOWID").ToString();
+                    G_CHECKFLOWID = jsonObj.GetValue("G_CHECKFLOWID") == null ? "" : jsonObj.GetValue("G_CHECKFLOWID").ToString();
 
-                    hMsg = josnObj1.GetValue("H_MSG") == null ? "" : josnObj1.GetValue("H_MSG").ToString();
-                    gData = josnObj1.GetValue("G_RET_DATA") == null ? "" : josnObj1.GetValue("G_RET_DATA").ToString();
-                    needload = josnObj1.GetValue("NeedLoad") == null ? "" : josnObj1.GetValue("NeedLoad").ToString();
+                    hMsg = jsonObj1.GetValue("H_MSG") == null ? "" : jsonObj1.GetValue("H_MSG").ToString();
+                    gData = jsonObj1.GetValue("G_RET_DATA") == null ? "" : jsonObj1.GetValue("G_RET_DATA").ToString();
+                    needload = jsonObj1.GetValue("NeedLoad") == null ? "" : jsonObj1.GetValue("NeedLoad").ToString();
                     if (!string.IsNullOrEmpty(hMsg) && hMsg == "MES response:")
                     {
                         return (true, hMsg);
@@ -510,8 +509,8 @@ namespace SLC1_N
                     // 记录返回错误结果
                     mxlLog.Instance.MESDebug($"入站 NG:{SN} - sInfo:{strdata.ToString()}");
 
-                    JObject josnObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
-                    hMsg = josnObj1.GetValue("H_MSG") == null ? "" : josnObj1.GetValue("H_MSG").ToString();
+                    JObject jsonObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
+                    hMsg = jsonObj1.GetValue("H_MSG") == null ? "" : jsonObj1.GetValue("H_MSG").ToString();
 
                     // When the call fails, the raw reply text becomes the message shown to the
                     // operator.
@@ -528,9 +527,8 @@ namespace SLC1_N
         public static (bool, string) chuzhan(int CH, string SN, string ActionName, string Tools, string checkFlowId, bool result)
         {
         
-            int i = 102400;
-            var log = new Log();
-            var strdata = new StringBuilder(i);
+            int infoLen = 102400;
+            var strdata = new StringBuilder(infoLen);
             if (hMes != 0)
             {
                 string cSNMode = "1";       //  SN类型 1是主机
@@ -581,14 +579,13 @@ namespace SLC1_N
                 string json = JsonConvert.SerializeObject(dData);
 
                 mxlLog.Instance.MESDebug($"出站-通道{CH} MesEnd2："
-                    + $"hMes:{hMes}-SN:{SN}-SNType:{cSNMode}-ActionName:{ActionName}-toolName:{cToolsName}-ErrorCode:{cErrorCode}-AllData:{json}-strdata:{strdata}-len:{i}");
-                // The literal "1" is the same SN type as cSNMode.
-                if (MesEnd2(hMes, SN, "1", ActionName, cToolsName, cErrorCode, json, strdata, ref i) == 0)
+                    + $"hMes:{hMes}-SN:{SN}-SNType:{cSNMode}-ActionName:{ActionName}-toolName:{cToolsName}-ErrorCode:{cErrorCode}-AllData:{json}-strdata:{strdata}-len:{infoLen}");
+                if (MesEnd2(hMes, SN, cSNMode, ActionName, cToolsName, cErrorCode, json, strdata, ref infoLen) == 0)
                 {
                     // 记录返回结果
                     mxlLog.Instance.MESDebug($"出站-通道{CH} OK:{SN} - sInfo:{strdata.ToString()}");
-                    JObject josnObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
-                    string msg = josnObj1.GetValue("G_NEXTWS") == null ? "" : josnObj1.GetValue("G_NEXTWS").ToString();
+                    JObject jsonObj1 = (JObject)JsonConvert.DeserializeObject(strdata.ToString());
+                    string msg = jsonObj1.GetValue("G_NEXTWS") == null ? "" : jsonObj1.GetValue("G_NEXTWS").ToString();
                     if (!string.IsNullOrEmpty(msg))//出站时因使用sn所以有可能会遇到重复出站的请求
                     {
                         // Exit counts as passed only when G_NEXTWS contains one of these phrases.

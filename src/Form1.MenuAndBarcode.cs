@@ -495,14 +495,14 @@ namespace SLC1_N
             // own.
             if (frm == null) return;
             /// 保存已打开的所有窗口，逐止比对它们的名称
-            foreach (Form chid in Application.OpenForms)
+            foreach (Form child in Application.OpenForms)
             {
                 /// 如果找到了名称相同的窗体，则激活它并显示给用户，然后在函数体内强制终止，此时不会打开新窗体
                 /// 因为这里直接对当前窗体进行操作，所以窗体也会显示在正确位置，不需要再二次指定位置了。
-                if (chid.Name == frm.Name)
+                if (child.Name == frm.Name)
                 {
-                    chid.Activate();
-                    chid.Show();
+                    child.Activate();
+                    child.Show();
                     frm.Dispose();
 
                     // 强制垃圾回收
@@ -877,9 +877,9 @@ namespace SLC1_N
         {
             if (!StringEx.IsNullOrEmpty(tb_CH1Code.Text))
             {
-                bool condition1 = tb_CH1Code.Text.Length.ToString() == tb_CH1codeLeng.Text.Trim();
-                bool condition2 = (tb_CH1Code.Text != tb_CH2Code.Text) && (tb_CH1Code.Text != tb_CH3Code.Text) && (tb_CH1Code.Text != tb_CH4Code.Text);
-                if (condition1 & condition2)
+                bool isLengthOK = tb_CH1Code.Text.Length.ToString() == tb_CH1codeLeng.Text.Trim();
+                bool isUnique = (tb_CH1Code.Text != tb_CH2Code.Text) && (tb_CH1Code.Text != tb_CH3Code.Text) && (tb_CH1Code.Text != tb_CH4Code.Text);
+                if (isLengthOK & isUnique)
                 {
                     CH1NowMode = "正压";
                     // Loads the positive-pressure parameters into the instrument from register
@@ -897,8 +897,8 @@ namespace SLC1_N
                             string sn = tb_CH1Code.Text; // 在界面线程读取条码，后台任务只用这份
                             Task.Run(() =>
                             {
-                                var checkResult1 = ruzhan(sn, m_ActionName, m_Tools);
-                                if (checkResult1.pass)
+                                var ruzhanResult = ruzhan(sn, m_ActionName, m_Tools);
+                                if (ruzhanResult.pass)
                                 {
                                     SetLabelText(this.lb_CH1MES_INstatus, "PASS", Color.Green);
                                     if (HCPLC_client.Connected)
@@ -926,7 +926,7 @@ namespace SLC1_N
                                 else
                                 {
                                     SetLabelText(this.lb_CH1MES_INstatus, "NG", Color.Red);
-                                    SetUITextBox(this.tb_CH1MainMessage, "CH1 入站NG:" + checkResult1.msg);
+                                    SetUITextBox(this.tb_CH1MainMessage, "CH1 入站NG:" + ruzhanResult.msg);
                                     if (HCPLC_client.Connected)
                                     {
                                         lock (plcLock)
@@ -974,9 +974,9 @@ namespace SLC1_N
                 {
                     // A wrong length is reported before a duplicate. Clearing the box then
                     // re-enters this handler with empty text.
-                    if (!condition1) SetUITextBox(this.tb_CH1MainMessage,
+                    if (!isLengthOK) SetUITextBox(this.tb_CH1MainMessage,
                        string.Format("[CH1]当前条码长度{0},限定{1}", this.tb_CH1Code.Text.Length, this.tb_CH1codeLeng.Text));
-                    else if (!condition2) SetUITextBox(this.tb_CH1MainMessage, "[CH1]当前条码重复");
+                    else if (!isUnique) SetUITextBox(this.tb_CH1MainMessage, "[CH1]当前条码重复");
 
                     tb_CH1Code.Text = "";
                 }
@@ -994,9 +994,9 @@ namespace SLC1_N
         {
             if (!StringEx.IsNullOrEmpty(tb_CH2Code.Text))
             {
-                bool condition1 = tb_CH2Code.Text.Length.ToString() == tb_CH2codeLeng.Text.Trim();
-                bool condition2 = (tb_CH2Code.Text != tb_CH1Code.Text) && (tb_CH2Code.Text != tb_CH3Code.Text) && (tb_CH2Code.Text != tb_CH4Code.Text);
-                if (condition1 & condition2)
+                bool isLengthOK = tb_CH2Code.Text.Length.ToString() == tb_CH2codeLeng.Text.Trim();
+                bool isUnique = (tb_CH2Code.Text != tb_CH1Code.Text) && (tb_CH2Code.Text != tb_CH3Code.Text) && (tb_CH2Code.Text != tb_CH4Code.Text);
+                if (isLengthOK & isUnique)
                 {
                     CH2NowMode = "正压";
                     LL28CH2client.writeRegisters(1006, GetYiqiParam(2, "P").GetArray());
@@ -1008,8 +1008,8 @@ namespace SLC1_N
                             string sn = tb_CH2Code.Text; // 在界面线程读取条码，后台任务只用这份
                             Task.Run(() =>
                             {
-                                var checkResult1 = ruzhan(sn, m_ActionName, m_Tools);
-                                if (checkResult1.pass)
+                                var ruzhanResult = ruzhan(sn, m_ActionName, m_Tools);
+                                if (ruzhanResult.pass)
                                 {
                                     SetLabelText(this.lb_CH2MES_INstatus, "PASS", Color.Green);
                                     if (HCPLC_client.Connected)
@@ -1032,7 +1032,7 @@ namespace SLC1_N
                                 else
                                 {
                                     SetLabelText(this.lb_CH2MES_INstatus, "NG", Color.Red);
-                                    SetUITextBox(this.tb_CH2MainMessage, "CH2 入站NG:" + checkResult1.msg);
+                                    SetUITextBox(this.tb_CH2MainMessage, "CH2 入站NG:" + ruzhanResult.msg);
                                     if (HCPLC_client.Connected)
                                     {
                                         lock (plcLock)
@@ -1076,9 +1076,9 @@ namespace SLC1_N
                 }
                 else
                 {
-                    if (!condition1) SetUITextBox(this.tb_CH2MainMessage,
+                    if (!isLengthOK) SetUITextBox(this.tb_CH2MainMessage,
                        string.Format("[CH2]当前条码长度{0},限定{1}", this.tb_CH2Code.Text.Length, this.tb_CH2codeLeng.Text));
-                    else if (!condition2) SetUITextBox(this.tb_CH2MainMessage, "[CH2]当前条码重复");
+                    else if (!isUnique) SetUITextBox(this.tb_CH2MainMessage, "[CH2]当前条码重复");
 
                     tb_CH2Code.Text = "";
                 }

@@ -39,7 +39,7 @@ namespace SLC1_N
                 }
                 // Stays empty for a channel outside 1 to 4, and then only an empty line is
                 // written.
-                string a = "";
+                string txtLine = "";
                 if (CH == 1)
                 {
                     string leakvalue = "";
@@ -61,7 +61,7 @@ namespace SLC1_N
                     // register value of 25 is written as "2.5s". The record already ends with "\n"
                     // and WriteLine adds a line break of its own, so each record is followed by an
                     // empty line.
-                    a = "CH1 " +
+                    txtLine = "CH1 " +
                                       "时间 " + DateTime.Now.ToString() + " " +
                                       "条形码 " + code + " " +
                                       "结果" + (result ? "OK" : "NG") + " " +
@@ -86,7 +86,7 @@ namespace SLC1_N
                     {
                         leakvalue = lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text;
                     }
-                    a = "CH2 " +
+                    txtLine = "CH2 " +
                                       "时间 " + DateTime.Now.ToString() + " " +
                                       "条形码 " + code + " " +
                                       "结果" + (result ? "OK" : "NG") + " " +
@@ -111,7 +111,7 @@ namespace SLC1_N
                     {
                         leakvalue = lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text;
                     }
-                    a = "CH3 " +
+                    txtLine = "CH3 " +
                                       "时间 " + DateTime.Now.ToString() + " " +
                                       "条形码 " + code + " " +
                                       "结果" + (result ? "OK" : "NG") + " " +
@@ -136,7 +136,7 @@ namespace SLC1_N
                     {
                         leakvalue = lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text;
                     }
-                    a = "CH4 " +
+                    txtLine = "CH4 " +
                                       "时间 " + DateTime.Now.ToString() + " " +
                                       "条形码 " + code + " " +
                                       "结果" + (result ? "OK" : "NG") + " " +
@@ -159,7 +159,7 @@ namespace SLC1_N
                 {
                     FileStream fs1 = new FileStream(path, FileMode.Create, FileAccess.Write);
                     StreamWriter sw = new StreamWriter(fs1);
-                    sw.WriteLine(a);
+                    sw.WriteLine(txtLine);
                     sw.Close();
                     fs1.Close();
                 }
@@ -167,7 +167,7 @@ namespace SLC1_N
                 {
                     FileStream fs1 = new FileStream(path, FileMode.Append, FileAccess.Write);
                     StreamWriter sw = new StreamWriter(fs1);
-                    sw.WriteLine(a);
+                    sw.WriteLine(txtLine);
                     sw.Close();
                     fs1.Close();
                 }
@@ -279,10 +279,10 @@ namespace SLC1_N
                     workbook = excel.Workbooks.Add(Type.Missing);//创建工作簿
                     Excel.Worksheet sheet = (Excel.Worksheet)workbook.Sheets[1]; //表格使用第一个表 规定行为全局变量行
                                                                                  //添加列标题
-                    string[] Array = { "时间", "条形码", "充气时间", "平衡时间", "检测时间", "排气时间", "充气压力上限", "充气压力下限", "平衡压差上限", "平衡压差下限", "泄漏量上限", "泄漏量下限", "测试结果", "测试压力", "微漏泄漏量" };
-                    for (int i = 0; i < Array.Length; i++)//设置excel第一行表头
+                    string[] titles = { "时间", "条形码", "充气时间", "平衡时间", "检测时间", "排气时间", "充气压力上限", "充气压力下限", "平衡压差上限", "平衡压差下限", "泄漏量上限", "泄漏量下限", "测试结果", "测试压力", "微漏泄漏量" };
+                    for (int i = 0; i < titles.Length; i++)//设置excel第一行表头
                     {
-                        sheet.Cells[1, i + 1] = Array[i];
+                        sheet.Cells[1, i + 1] = titles[i];
                     }
                     workbook.SaveAs(folderPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);    //保存excel文件
                     workbook.Close(Type.Missing, Type.Missing, Type.Missing);   //裁剪出缓存流
@@ -301,10 +301,10 @@ namespace SLC1_N
                 if (CH == 1)
                 {
                     string leakvalue = "";
-                    string datan = LL28CH1client.readFloatF2(38);
-                    if (StringEx.ToDouble(datan, 0) > 2000)
+                    string leakdata = LL28CH1client.readFloatF2(38);
+                    if (StringEx.ToDouble(leakdata, 0) > 2000)
                     {
-                        leakvalue = LeakNG_ARP(datan);
+                        leakvalue = LeakNG_ARP(leakdata);
                     }
                     else
                     {
@@ -335,10 +335,10 @@ namespace SLC1_N
                 else if (CH == 2)
                 {
                     string leakvalue = "";
-                    string datan = LL28CH2client.readFloatF2(38);
-                    if (StringEx.ToDouble(datan, 0) > 2000)
+                    string leakdata = LL28CH2client.readFloatF2(38);
+                    if (StringEx.ToDouble(leakdata, 0) > 2000)
                     {
-                        leakvalue = LeakNG_ARP(datan);
+                        leakvalue = LeakNG_ARP(leakdata);
                     }
                     else
                     {
@@ -365,10 +365,10 @@ namespace SLC1_N
                 else if (CH == 3)
                 {
                     string leakvalue = "";
-                    string datan = LL28CH3client.readFloatF2(38);
-                    if (StringEx.ToDouble(datan, 0) > 2000)
+                    string leakdata = LL28CH3client.readFloatF2(38);
+                    if (StringEx.ToDouble(leakdata, 0) > 2000)
                     {
-                        leakvalue = LeakNG_ARP(datan);
+                        leakvalue = LeakNG_ARP(leakdata);
                     }
                     else
                     {
@@ -395,10 +395,10 @@ namespace SLC1_N
                 else if (CH == 4)
                 {
                     string leakvalue = "";
-                    string datan = LL28CH4client.readFloatF2(38);
-                    if (StringEx.ToDouble(datan, 0) > 2000)
+                    string leakdata = LL28CH4client.readFloatF2(38);
+                    if (StringEx.ToDouble(leakdata, 0) > 2000)
                     {
-                        leakvalue = LeakNG_ARP(datan);
+                        leakvalue = LeakNG_ARP(leakdata);
                     }
                     else
                     {
@@ -669,7 +669,7 @@ namespace SLC1_N
             // Must run on the UI thread because it inserts into the grids directly. Channels 1 and
             // 3 go to DataGridView1 and channels 2 and 4 go to DataGridView2. Inserting at index 0
             // keeps the newest row on top.
-            string daystr = DateTime.Now.ToString("HH:mm:ss");
+            string timestr = DateTime.Now.ToString("HH:mm:ss");
             if (CH == 1)
             {
                 string leakvalue = "";
@@ -685,8 +685,8 @@ namespace SLC1_N
                 }
                 // The first cell reads "[CH", then the channel number and mode text, then "] " and
                 // the HH:mm:ss time.
-                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, daystr, mode), code, lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
-                DataGridView1.Rows.Insert(0, new object[] { arrcode[0], arrcode[1], arrcode[2], arrcode[3],arrcode[4] });
+                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, timestr, mode), code, lb_CH1_TestPressure.Text + lb_CH1_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
+                DataGridView1.Rows.Insert(0, arrcode);
 
             }
 
@@ -703,8 +703,8 @@ namespace SLC1_N
                 {
                     leakvalue = lb_CH3_SmallLeak.Text + lb_CH3_SmallLeakUnit.Text;
                 }
-                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, daystr, mode), code, lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
-                DataGridView1.Rows.Insert(0, new object[] { arrcode[0], arrcode[1], arrcode[2], arrcode[3], arrcode[4] });
+                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, timestr, mode), code, lb_CH3_TestPressure.Text + lb_CH3_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
+                DataGridView1.Rows.Insert(0, arrcode);
             }
             if (CH == 2)
             {
@@ -718,8 +718,8 @@ namespace SLC1_N
                 {
                     leakvalue = lb_CH2_SmallLeak.Text + lb_CH2_SmallLeakUnit.Text;
                 }
-                string[] arr = { String.Format("[CH{0}{2}] {1}", CH, daystr, mode), code, lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
-                DataGridView2.Rows.Insert(0, new object[] { arr[0], arr[1], arr[2], arr[3], arr[4] });
+                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, timestr, mode), code, lb_CH2_TestPressure.Text + lb_CH2_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
+                DataGridView2.Rows.Insert(0, arrcode);
             }
 
             if (CH == 4)
@@ -735,8 +735,8 @@ namespace SLC1_N
                 {
                     leakvalue = lb_CH4_SmallLeak.Text + lb_CH4_SmallLeakUnit.Text;
                 }
-                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, daystr, mode), code, lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
-                DataGridView2.Rows.Insert(0, new object[] { arrcode[0], arrcode[1], arrcode[2], arrcode[3], arrcode[4] });
+                string[] arrcode = { String.Format("[CH{0}{2}] {1}", CH, timestr, mode), code, lb_CH4_TestPressure.Text + lb_CH4_PressureUnit.Text, leakvalue, result ? "OK" : "NG" };
+                DataGridView2.Rows.Insert(0, arrcode);
             }
         }
         /// <summary>

@@ -256,13 +256,13 @@ namespace SLC1_N
             tcpSaoma_Enabled = true;
             JsonConfig json = new JsonConfig("config.json");
 
-            string ceshiip1 = json.GetValue<string>("Saoma_IP1", "127.0.0.1");
-            int ceshiport1 = json.GetValue<int>("Saoma_Port1", 51111);
-            string ceshiip2 = json.GetValue<string>("Saoma_IP2", "127.0.0.1");
-            int ceshiport2 = json.GetValue<int>("Saoma_Port2", 52222);
+            string saomaIP1 = json.GetValue<string>("Saoma_IP1", "127.0.0.1");
+            int saomaPort1 = json.GetValue<int>("Saoma_Port1", 51111);
+            string saomaIP2 = json.GetValue<string>("Saoma_IP2", "127.0.0.1");
+            int saomaPort2 = json.GetValue<int>("Saoma_Port2", 52222);
            
             // CH1 雷赛扫码枪
-            saomaClient1 = new SaomaClient(ceshiip1, ceshiport1, Convert.ToInt32(tb_CH1codeLeng.Text),
+            saomaClient1 = new SaomaClient(saomaIP1, saomaPort1, Convert.ToInt32(tb_CH1codeLeng.Text),
               onCodeReceived: code =>
               {
               
@@ -278,7 +278,7 @@ namespace SLC1_N
                   SetUITextBox(tb_CH1MainMessage, "CH1 " + status + " ", null);
               });
 
-            saomaClient2 = new SaomaClient(ceshiip2, ceshiport2, Convert.ToInt32(tb_CH2codeLeng.Text),
+            saomaClient2 = new SaomaClient(saomaIP2, saomaPort2, Convert.ToInt32(tb_CH2codeLeng.Text),
               onCodeReceived: code =>
               {
                   TCPCode_DataReceived(2, code);
@@ -372,7 +372,7 @@ namespace SLC1_N
             // The space-separated hex pairs are turned into raw bytes and sent unchanged to the
             // scanner as its start command.
             string startwords = "73 74 61 72 74";
-            byte[] startwordsstr = StrtoHexbyte(startwords);
+            byte[] startwordsbytes = StrtoHexbyte(startwords);
 
 
             // Channels 1 and 2 trigger both their serial and network scanners when each is
@@ -386,7 +386,7 @@ namespace SLC1_N
                     {
 
                         // A serial write failure is not caught here and goes back to the caller.
-                        SerialPort_CH1Saoma.Write(startwordsstr, 0, startwordsstr.Length);
+                        SerialPort_CH1Saoma.Write(startwordsbytes, 0, startwordsbytes.Length);
 
                     }
                     //发送网口扫码枪start指令
@@ -398,7 +398,7 @@ namespace SLC1_N
                     if (this.serialport_saoma_Enabled == true && SerialPort_CH2Saoma != null && SerialPort_CH2Saoma.IsOpen)
                     {
 
-                        SerialPort_CH2Saoma.Write(startwordsstr, 0, startwordsstr.Length);
+                        SerialPort_CH2Saoma.Write(startwordsbytes, 0, startwordsbytes.Length);
 
                     }
                     //发送网口扫码枪start指令
@@ -410,7 +410,7 @@ namespace SLC1_N
 
                     if (this.serialport_saoma_Enabled == true && SerialPort_CH3Saoma != null && SerialPort_CH3Saoma.IsOpen)
                     {
-                        SerialPort_CH3Saoma.Write(startwordsstr, 0, startwordsstr.Length);
+                        SerialPort_CH3Saoma.Write(startwordsbytes, 0, startwordsbytes.Length);
 
                     }
                     break;
@@ -418,7 +418,7 @@ namespace SLC1_N
                     //发送串口扫码枪start指令
                     if (this.serialport_saoma_Enabled == true && SerialPort_CH4Saoma != null && SerialPort_CH4Saoma.IsOpen)
                     {
-                        SerialPort_CH4Saoma.Write(startwordsstr, 0, startwordsstr.Length);
+                        SerialPort_CH4Saoma.Write(startwordsbytes, 0, startwordsbytes.Length);
 
                     }
                     break;

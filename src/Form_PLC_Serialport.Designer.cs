@@ -162,7 +162,7 @@ namespace SLC1_N
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Form_PLCconnect";
             this.Text = "PLC通讯配置";
-            this.Load += new System.EventHandler(this.Form_PLCconnect_Load);
+            this.Load += new System.EventHandler(this.Form_PLC_Serialport_Load);
             this.uiGroupBox9.ResumeLayout(false);
             this.uiGroupBox9.PerformLayout();
             this.ResumeLayout(false);

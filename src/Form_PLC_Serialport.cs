@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace SLC1_N
 {
     /// <summary>
-    ///  Form_PLCconnect.cs
+    ///  Form_PLC_Serialport.cs
     /// </summary>
     public partial class Form_PLC_Serialport : Form
     {
@@ -17,7 +17,7 @@ namespace SLC1_N
         }
 
         //PLC连接窗口打开，调用函数
-        private void Form_PLCconnect_Load(object sender, EventArgs e)
+        private void Form_PLC_Serialport_Load(object sender, EventArgs e)
         {
             // Shows the client's current settings; port and speed are editable only while
             // disconnected.
