@@ -340,8 +340,8 @@ namespace SLC1_N
                         {
                             bool_CH3start_time = false;
                             // Seconds are truncated. For example, 12.9 s is shown as "12 s".
-                            int reworktime = (int)(DateTime.Now - CH3start_time).TotalSeconds;
-                            SetLabelText(lb_CH3testTime, string.Format("{0} s",reworktime));
+                            int times = (int)(DateTime.Now - CH3start_time).TotalSeconds;
+                            SetLabelText(lb_CH3testTime, string.Format("{0} s",times));
 
                             //添加生产报表
                             if (result1)
@@ -686,8 +686,8 @@ namespace SLC1_N
                         if (IsSaved && IsPassDone)
                         {
                             bool_CH4start_time = false;
-                            int reworktime = (int)(DateTime.Now - CH4start_time).TotalSeconds;
-                            SetLabelText(lb_CH4testTime, string.Format("{0} s",reworktime));
+                            int times = (int)(DateTime.Now - CH4start_time).TotalSeconds;
+                            SetLabelText(lb_CH4testTime, string.Format("{0} s",times));
 
                           
                             if (result1)

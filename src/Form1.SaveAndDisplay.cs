@@ -459,9 +459,9 @@ namespace SLC1_N
 
         //离线专用  
         //并按照每天生成CSV写入数据
-        private void AddCSVLiXianNg(int CH, bool IsSpot, string code)
+        private void AddCSVLiXianNg(int CH, bool result, string code)
         {
-            // Offline records. IsSpot picks the 离线OK or 离线NG folder, and the channel number
+            // Offline records. result picks the 离线OK or 离线NG folder, and the channel number
             // prefixes the daily file name, for example "1_" plus the yyyyMMdd date plus ".csv".
             // The header line is written only when the file does not exist yet.
             try
@@ -482,7 +482,7 @@ namespace SLC1_N
                 }
 
                 //离线下创建当天文件夹
-                if (IsSpot)
+                if (result)
                 {
                     if (CH == 1)
                     {
@@ -562,7 +562,7 @@ namespace SLC1_N
             }
         }
         //并按照每天生成CSV写入数据
-        private void AddCSV(int CH, bool IsSpot)
+        private void AddCSV(int CH, bool result)
         {
             // Online counterpart of AddCSVLiXianNg, using the 在线OK and 在线NG folders. Any exception
             // is logged and dropped.
@@ -584,7 +584,7 @@ namespace SLC1_N
                 }
 
                 //在线下创建当天文件夹
-                if (IsSpot)
+                if (result)
                 {
                     if (CH == 1)
                     {
