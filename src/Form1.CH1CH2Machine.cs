@@ -264,11 +264,7 @@ namespace SLC1_N
                             Thread.Sleep(300);
 
                             // 记录测试结果到正压Flaw中（将检漏后的值传到正压Flaw中）
-                            CH1TestRecord.IsPTested = true;
-                            CH1TestRecord.yiqiP_Param = GetYiqiParam(1, "P").Copy();
-                            CH1TestRecord.Result = isOK;
-                            CH1TestRecord.PTestPressure = CH1_P;
-                            CH1TestRecord.PLeak = CH1_L;
+                            CH1TestRecord.SetStep(true, GetYiqiParam(1, "P").Copy(), CH1_P, CH1_L, isOK);
                         }
                         else if (!isOK)
                         {
@@ -295,11 +291,7 @@ namespace SLC1_N
                             isPassDone = true;
 
                             // 记录测试结果到负压Flaw中（将检漏后的值传到负压Flaw中）
-                            CH1TestRecord.IsNTested = true;
-                            CH1TestRecord.yiqiN_Param = GetYiqiParam(1, "N").Copy();
-                            CH1TestRecord.Result = isOK;
-                            CH1TestRecord.NTestPressure = CH1_P;
-                            CH1TestRecord.NLeak = CH1_L;
+                            CH1TestRecord.SetStep(false, GetYiqiParam(1, "N").Copy(), CH1_P, CH1_L, isOK);
                         }
                         //正压检漏结果为OK,走负压
                         //正压&负压检漏结果为OK,且连续检漏,则进入下次检漏
@@ -608,11 +600,7 @@ namespace SLC1_N
                             Thread.Sleep(300);
 
                             // 记录测试结果到正压Flaw中（将检漏后的值传到正压Flaw中）
-                            CH2TestRecord.IsPTested = true;
-                            CH2TestRecord.yiqiP_Param = GetYiqiParam(2, "P").Copy();
-                            CH2TestRecord.Result = isOK;
-                            CH2TestRecord.PTestPressure = CH2_P;
-                            CH2TestRecord.PLeak = CH2_L;
+                            CH2TestRecord.SetStep(true, GetYiqiParam(2, "P").Copy(), CH2_P, CH2_L, isOK);
                         }
                         else if (!isOK)
                         {
@@ -639,11 +627,7 @@ namespace SLC1_N
                             isPassDone = true;
 
                             // 记录测试结果到负压Flaw中（将检漏后的值传到负压Flaw中）
-                            CH2TestRecord.IsNTested = true;
-                            CH2TestRecord.yiqiN_Param = GetYiqiParam(2, "N").Copy();
-                            CH2TestRecord.Result = isOK;
-                            CH2TestRecord.NTestPressure = CH2_P;
-                            CH2TestRecord.NLeak = CH2_L;
+                            CH2TestRecord.SetStep(false, GetYiqiParam(2, "N").Copy(), CH2_P, CH2_L, isOK);
                         }
                         //正压检漏结果为OK,走负压
                         //正压&负压检漏结果为OK,且连续检漏,则进入下次检漏

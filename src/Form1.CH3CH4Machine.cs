@@ -266,11 +266,7 @@ namespace SLC1_N
 
                             // The positive half is kept in the record until the negative half
                             // completes it.
-                            CH3TestRecord.IsPTested = true;
-                            CH3TestRecord.yiqiP_Param = GetYiqiParam(3, "P").Copy();
-                            CH3TestRecord.Result = result1;
-                            CH3TestRecord.PTestPressure = testpressure1;
-                            CH3TestRecord.PLeak = testleak1;
+                            CH3TestRecord.SetStep(true, GetYiqiParam(3, "P").Copy(), testpressure1, testleak1, result1);
                         }
                         else if (!result1)
                         {
@@ -294,11 +290,7 @@ namespace SLC1_N
                             System.Threading.Thread.Sleep(300);
                             IsPassDone = true;
 
-                            CH3TestRecord.IsNTested = true;
-                            CH3TestRecord.yiqiN_Param = GetYiqiParam(3, "N").Copy();
-                            CH3TestRecord.Result = result1;
-                            CH3TestRecord.NTestPressure = testpressure1;
-                            CH3TestRecord.NLeak = testleak1;
+                            CH3TestRecord.SetStep(false, GetYiqiParam(3, "N").Copy(), testpressure1, testleak1, result1);
                         }
 
                         // For station 3, a record is appended only in continuous mode, and only
@@ -613,11 +605,7 @@ namespace SLC1_N
                             System.Threading.Thread.Sleep(300);
 
 
-                            CH4TestRecord.IsPTested = true;
-                            CH4TestRecord.yiqiP_Param = GetYiqiParam(4, "P").Copy();
-                            CH4TestRecord.Result = result1;
-                            CH4TestRecord.PTestPressure = testpressure1;
-                            CH4TestRecord.PLeak = testleak1;
+                            CH4TestRecord.SetStep(true, GetYiqiParam(4, "P").Copy(), testpressure1, testleak1, result1);
                         }
                         else if (!result1)
                         {
@@ -641,11 +629,7 @@ namespace SLC1_N
                             System.Threading.Thread.Sleep(300);
                             IsPassDone = true;
 
-                            CH4TestRecord.IsNTested = true;
-                            CH4TestRecord.yiqiN_Param = GetYiqiParam(4, "N").Copy();
-                            CH4TestRecord.Result = result1;
-                            CH4TestRecord.NTestPressure = testpressure1;
-                            CH4TestRecord.NLeak = testleak1;
+                            CH4TestRecord.SetStep(false, GetYiqiParam(4, "N").Copy(), testpressure1, testleak1, result1);
 
                         }
 

@@ -108,21 +108,7 @@ namespace SLC1_N.Tests
         private static void Pass(TestRecord r, bool positive, string code, string pressure, string leak)
         {
             r.Code = code;
-            r.Result = true;
-            if (positive)
-            {
-                r.IsPTested = true;
-                r.yiqiP_Param = Limits(5);
-                r.PTestPressure = pressure;
-                r.PLeak = leak;
-            }
-            else
-            {
-                r.IsNTested = true;
-                r.yiqiN_Param = Limits(6);
-                r.NTestPressure = pressure;
-                r.NLeak = leak;
-            }
+            r.SetStep(positive, Limits(positive ? 5 : 6), pressure, leak, true);
         }
 
         private static string[] Lines(string text)
